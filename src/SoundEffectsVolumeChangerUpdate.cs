@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Same scaling as SoundEffectsVolumeChanger, but reapplied every frame so slider changes take
+/// effect live.
+/// </summary>
+public class SoundEffectsVolumeChangerUpdate : MonoBehaviour {
+
+    public float MaxVolume;
+
+    void Start()
+    {
+
+        if (!PlayerPrefs.HasKey("SoundEffectsVolume")) {
+
+            var CarSoundSource = gameObject.GetComponent<AudioSource>();
+            CarSoundSource.volume = MaxVolume;
+        }
+
+
+    }
+
+
+    /// <summary>
+    /// Reapplied only when a level is saved; otherwise the volume set in Start stays.
+    /// </summary>
+    void Update () {
+
+        if (PlayerPrefs.HasKey("SoundEffectsVolume"))
+        {
+            var CarSoundSource = gameObject.GetComponent<AudioSource>();
+            CarSoundSource.volume = PlayerPrefs.GetFloat("SoundEffectsVolume") * MaxVolume;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Labels this Text with the build version, prefixed with "V ".
+/// </summary>
+public class VersionAutoText : MonoBehaviour {
+
+	void Start ()
+    {
+     
+        //Display VersionNumber
+        Text text = gameObject.GetComponent<Text>();
+
+        text.text = "V " + UnityEngine.Application.version;
+    }
+	
+
+}
