@@ -2,6 +2,9 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
+public enum CarDriveType { FrontWheelDrive, BackWheelDrive, FourWheelDrive }
+public enum SpeedType { MPH, KPH }
+
 /// <summary>
 /// Physics, automatic gearbox, sounds and body damage for one AI traffic vehicle. Initialization
 /// must run before Move, because Move reads the AI controller, camera, rigidbody and preset values

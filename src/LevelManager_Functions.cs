@@ -251,7 +251,7 @@ public class LevelManager_Functions : MonoBehaviour
 	
 	//~~~~~~~~~~~~~~~~~~~~~~~~~SaveLoadNames
 
-	public static string GetLevelNameForSave (int GroupNum, int LevelNum, string LevelNameForSave)
+	public static string GetLevelNameForSave (int GroupNum, int LevelNum, string LevelNameForSave = "")
 	{
 		LevelNameForSave = "Unlocked_" + GroupNum + "_" + LevelNum;
 		return LevelNameForSave;
@@ -261,7 +261,7 @@ public class LevelManager_Functions : MonoBehaviour
 	/// Group key such as "Unlocked_2"; its existence, not its value, marks the group unlocked, and
 	/// 0 is written.
 	/// </summary>
-	public static string GetGroupNameForSave (int GroupNum, string GroupNameForSave)
+	public static string GetGroupNameForSave (int GroupNum, string GroupNameForSave = "")
 	{
 		GroupNameForSave = "Unlocked_" + GroupNum;
 		return GroupNameForSave;

@@ -2,6 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 
+public enum AnimationPage { Vertical, Horizontal }
+
 /// <summary>
 /// Lays one group's level buttons onto pages of row by column icons, slides between pages and draws
 /// page dots. Page numbers in LevelManager_Data are 1-based.
