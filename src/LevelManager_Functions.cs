@@ -19,7 +19,6 @@ public class LevelManager_Functions : MonoBehaviour
 			
 		if (_LevelManager_LevelsContainer == null)	
 		{
-			// Resource name differs from the one LevelManager_LoadLevelOnStart loads.
 			_LevelManager_LevelsContainer = Instantiate(Resources.Load("LevelManager_LevelsContainer", typeof(LevelManager_LevelsContainer))) as LevelManager_LevelsContainer;
 		}
 

@@ -12,7 +12,7 @@ public class LevelManager_LoadLevelOnStart : MonoBehaviour
 	
 	void Start ()
 	{
-		LevelManager_LevelsContainer m_LevelManager_LevelsContainer = Instantiate(Resources.Load("_LevelManager_LevelsContainer", typeof(LevelManager_LevelsContainer))) as LevelManager_LevelsContainer;
+		LevelManager_LevelsContainer m_LevelManager_LevelsContainer = Instantiate(Resources.Load("LevelManager_LevelsContainer", typeof(LevelManager_LevelsContainer))) as LevelManager_LevelsContainer;
 		for (int n = 0; n < m_LevelManager_LevelsContainer.Groups.Count; n++)
 		{
 			for (int n1 = 0; n1 < m_LevelManager_LevelsContainer.Groups[n].SceneObject_.Count; n1++)

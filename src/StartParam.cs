@@ -57,5 +57,6 @@ public class StartParam : MonoBehaviour
 
         GameSystem.CraneEnable = false;
         GameSystem.UnderCrane = false;        
+        GameSystem.TimerGS = Timer;
     }
 }
