@@ -33,6 +33,12 @@ public class LanguageRoundSwitch : MonoBehaviour {
     public void PrevLanguage()
     {
         PlayerPrefs.SetInt("LanguageNum", PlayerPrefs.GetInt("LanguageNum") - 1);
+        // LateUpdate steps over pt, ja and ko upwards, which would undo this step, so they are
+        // stepped over downwards here.
+        while (PlayerPrefs.GetInt("LanguageNum") == 5 || PlayerPrefs.GetInt("LanguageNum") == 8 || PlayerPrefs.GetInt("LanguageNum") == 9)
+        {
+            PlayerPrefs.SetInt("LanguageNum", PlayerPrefs.GetInt("LanguageNum") - 1);
+        }
 
         AudioSource soundSource = GetComponent<AudioSource>();
         soundSource.Play();

@@ -50,6 +50,7 @@ namespace UnityEngine
 		public static SystemLanguage systemLanguage = SystemLanguage.English;
 		public static bool quitRequested;
 		public static void Quit() { quitRequested = true; }
+		internal static void Reset() { targetFrameRate = -1; version = "1.0"; systemLanguage = SystemLanguage.English; quitRequested = false; }
 		[Obsolete] public static void LoadLevel(string name) { Engine.RequestLoad(Engine.SceneIndex(name)); }
 		[Obsolete] public static void LoadLevel(int index) { Engine.RequestLoad(index); }
 		[Obsolete] public static AsyncOperation LoadLevelAsync(string name) { return LoadLevelAsync(Engine.SceneIndex(name)); }

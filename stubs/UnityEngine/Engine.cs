@@ -49,7 +49,7 @@ namespace UnityEngine
 			Rng = new System.Random(1);
 			Time.Reset(); GUI.Drawn.Clear(); GUI.color = Color.white;
 			SceneManager.Reset(); PlayerPrefs.DeleteAll(); AudioListener.volume = 1;
-			QualitySettings.Reset(); Application.targetFrameRate = -1;
+			QualitySettings.Reset(); Application.Reset(); Screen.width = 1280; Screen.height = 720;
 		}
 
 		/// <summary>Creates a scene's objects: Awake and OnEnable run once build returns, as on a scene load.</summary>
