@@ -608,7 +608,7 @@ public class LevelManager_LevelPage : MonoBehaviour
                     LevelManager_Data.LevelManager_OverMoveBool = false;
                 }
 
-                if (Mathf.Abs(TargerRectPosX - CurrentRectPosX) > PageStep / 2)
+                if (Mathf.Abs(TargerRectPosX - CurrentRectPosX) > Mathf.Abs(PageStep) / 2)
                 {
                     LevelManager_Data.LevelManager_SpeedPageSpeed++;
                 }
