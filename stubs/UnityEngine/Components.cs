@@ -98,7 +98,10 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		/// <summary>The nearest enabled box or sphere collider on a layer of the mask along the ray.</summary>
+		/// <summary>
+		/// The nearest enabled box or sphere collider on a layer of the mask along the ray; as in Unity,
+		/// a collider that the ray starts inside is not detected.
+		/// </summary>
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
 		{
 			hitInfo = new RaycastHit();
@@ -126,7 +129,7 @@ namespace UnityEngine
 			float r = s.radius * Math.Max(Math.Abs(sc.x), Math.Max(Math.Abs(sc.y), Math.Abs(sc.z)));
 			Vector3 m = o - s.transform.TransformPoint(s.center);
 			float b = Vector3.Dot(m, dir), c = Vector3.Dot(m, m) - r * r;
-			if (c <= 0) return 0;
+			if (c <= 0) return -1;
 			float disc = b * b - c;
 			if (b > 0 || disc < 0) return -1;
 			return -b - (float)Math.Sqrt(disc);
@@ -145,8 +148,8 @@ namespace UnityEngine
 				float t1 = (-h[i] - p[i]) / d[i], t2 = (h[i] - p[i]) / d[i];
 				tmin = Math.Max(tmin, Math.Min(t1, t2)); tmax = Math.Min(tmax, Math.Max(t1, t2));
 			}
-			if (tmax < Math.Max(tmin, 0)) return -1;
-			return Math.Max(tmin, 0);
+			if (tmin < 0 || tmax < tmin) return -1;
+			return tmin;
 		}
 	}
 
@@ -273,6 +276,7 @@ namespace UnityEngine
 	public class AnimationCurve
 	{
 		public Keyframe[] keys;
+		public AnimationCurve() { keys = new Keyframe[0]; }
 		public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
 		public float Evaluate(float time)
 		{

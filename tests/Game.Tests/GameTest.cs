@@ -33,7 +33,7 @@ public abstract class GameTest : IDisposable
 
 	public virtual void Dispose()
 	{
-		Assert.Empty(Engine.Exceptions.Select(e => e.ToString()));
+		if (Engine.Exceptions.Count > 0) Assert.Fail("A script threw:\n" + string.Join("\n", Engine.Exceptions));
 	}
 
 	/// <summary>An object under parent (or a root), with the given components, awake at once.</summary>
