@@ -37,7 +37,12 @@ static class Level
 			typeof(CarStartSwitcher).GetField("CarNum" + i).SetValue(trucks, t);
 		}
 
-		GameObject carControl = Obj("CarControl", canvas, typeof(MoveMobileCarControl));
+		GameObject carControl = Obj("CarControl", canvas, typeof(MoveMobileCarControl), typeof(SteerButtonsMobileCarControl));
+		SteerButtonsMobileCarControl steer = carControl.GetComponent<SteerButtonsMobileCarControl>();
+		steer.leftTurnButton = Obj("Left", carControl, typeof(GUITexture)).GetComponent<GUITexture>();
+		steer.leftTurnButton.pixelInset = new Rect(50, 50, 128, 128);
+		steer.rightTurnButton = Obj("Right", carControl, typeof(GUITexture)).GetComponent<GUITexture>();
+		steer.rightTurnButton.pixelInset = new Rect(200, 50, 128, 128);
 		MoveMobileCarControl pedals = carControl.GetComponent<MoveMobileCarControl>();
 		pedals.gassButton = Obj("Gas", carControl, typeof(GUITexture)).GetComponent<GUITexture>();
 		pedals.gassButton.pixelInset = new Rect(1100, 50, 128, 128);

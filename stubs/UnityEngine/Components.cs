@@ -18,7 +18,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 		public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
 	}
 
@@ -156,8 +155,6 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Color color = Color.white;
-		public Material() { }
-		public Material(Material source) { color = source.color; name = source.name; }
 	}
 
 	public class Renderer : Component
@@ -267,8 +264,8 @@ namespace UnityEngine
 
 	public struct Keyframe
 	{
-		public float time, value, inTangent, outTangent;
-		public Keyframe(float time, float value) { this.time = time; this.value = value; inTangent = 0; outTangent = 0; }
+		public float time, value;
+		public Keyframe(float time, float value) { this.time = time; this.value = value; }
 	}
 
 	/// <summary>A curve through its keys, linear between them and flat past the ends.</summary>
@@ -330,7 +327,7 @@ namespace UnityEngine
 		{
 			Drawn.Add(new Item { kind = "Button", rect = position, text = text });
 			Vector3 m = Engine.MousePosition;
-			return Engine.MouseDown && position.Contains(new Vector3(m.x, Screen.height - m.y));
+			return Engine.MouseDown && position.Contains(new Vector3(m.x, Screen.height - m.y, 0));
 		}
 	}
 }

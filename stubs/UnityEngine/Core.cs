@@ -209,21 +209,20 @@ namespace UnityEngine.SceneManagement
 	public struct Scene
 	{
 		public string name;
-		public int buildIndex;
 	}
 
 	public enum LoadSceneMode { Single, Additive }
 
 	public static class SceneManager
 	{
-		static Scene active = new Scene { name = "", buildIndex = -1 };
+		static Scene active = new Scene { name = "" };
 		/// <summary>Raised after a load; the host creates the scene's objects here.</summary>
 		public static event Action<Scene, LoadSceneMode> sceneLoaded;
 		public static Scene GetActiveScene() { return active; }
 		public static void LoadScene(string sceneName) { Engine.RequestLoad(Engine.SceneIndex(sceneName)); }
 		public static void LoadScene(int sceneBuildIndex) { Engine.RequestLoad(sceneBuildIndex); }
-		internal static void SetActive(int index) { active = new Scene { name = Engine.Scenes[index], buildIndex = index }; }
+		internal static void SetActive(int index) { active = new Scene { name = Engine.Scenes[index] }; }
 		internal static void RaiseLoaded() { if (sceneLoaded != null) sceneLoaded(active, LoadSceneMode.Single); }
-		internal static void Reset() { active = new Scene { name = "", buildIndex = -1 }; sceneLoaded = null; }
+		internal static void Reset() { active = new Scene { name = "" }; sceneLoaded = null; }
 	}
 }

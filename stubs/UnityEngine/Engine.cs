@@ -35,7 +35,8 @@ namespace UnityEngine
 		public static Vector3 MousePosition;
 		public static bool MouseDown;
 		/// <summary>Layer names by index, as the project's tag manager holds them.</summary>
-		public static string[] Layers = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
+		public static string[] Layers = BuiltInLayers();
+		static string[] BuiltInLayers() { return new[] { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" }; }
 		public static System.Random Rng = new System.Random(1);
 
 		/// <summary>Forgets every object, coroutine, log line, input, pref and timing: a new player.</summary>
@@ -47,6 +48,7 @@ namespace UnityEngine
 			Log.Clear(); Exceptions.Clear(); Touches = new Touch[0]; Axes.Clear(); KeysDown.Clear();
 			Acceleration = Vector3.zero; MousePosition = Vector3.zero; MouseDown = false;
 			Rng = new System.Random(1);
+			Layers = BuiltInLayers();
 			Time.Reset(); GUI.Drawn.Clear(); GUI.color = Color.white;
 			SceneManager.Reset(); PlayerPrefs.DeleteAll(); AudioListener.volume = 1;
 			QualitySettings.Reset(); Application.Reset(); Screen.width = 1280; Screen.height = 720;

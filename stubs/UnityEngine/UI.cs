@@ -38,10 +38,7 @@ namespace UnityEngine.UI
 		public float value;
 	}
 
-	public class Toggle : Selectable
-	{
-		public bool isOn;
-	}
+	public class Toggle : Selectable { }
 }
 
 namespace UnityEngine.EventSystems
