@@ -309,24 +309,15 @@ namespace UnityEngine
 			if (ReferenceEquals(original, null)) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
-			deferring++;
-			GameObject copy;
-			try
+			GameObject copy = null;
+			Build(() =>
 			{
 				copy = CloneTree(source, null, map);
 				foreach (var pair in map.ToList())
 					if (pair.Key is Component from) CopyFields(from, pair.Value, map);
-				copy.transform.parentRef = null;
 				if (position.HasValue) copy.transform.position = position.Value;
 				if (rotation.HasValue) copy.transform.rotation = rotation.Value;
-			}
-			finally { deferring--; }
-			if (deferring == 0)
-			{
-				List<Behaviour> list = deferred.ToList();
-				deferred.Clear();
-				foreach (Behaviour b in list) if (!b.destroyed && !b.awoken && b.gameObject.activeInHierarchy) AwakeOne(b);
-			}
+			});
 			return original is GameObject ? copy : map[original];
 		}
 
