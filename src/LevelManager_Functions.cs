@@ -299,7 +299,7 @@ public class LevelManager_Functions : MonoBehaviour
 			// untouched.
 			for (int n1 = 0; n1 < _LevelManager_LevelsContainer.Groups[n].SceneObject_.Count - 1; n1++)
 			{
-				if (GroupName == _LevelManager_LevelsContainer.Groups[n].GroupName.ToString())
+				if (GroupName == _LevelManager_LevelsContainer.Groups[n].GroupName.ToString() && PlayerPrefs.HasKey (GetLevelNameForSave(n, n1 + 1, "")) == false)
 				{
 					PlayerPrefs.SetInt(GetLevelNameForSave(n, n1 + 1, ""), 0);
 				}    
@@ -321,7 +321,7 @@ public class LevelManager_Functions : MonoBehaviour
 		int GroupNumUnlockNetLevel = FindGroupNum(LevelToLoad);
 		_LevelManager_LevelsContainer = LevelManager_LevelsContainerFind(_LevelManager_LevelsContainer);
 		
-		if (IsNextLevel() == true)
+		if (IsNextLevel() == true && PlayerPrefs.HasKey (GetLevelNameForSave(GroupNumUnlockNetLevel, LevelToLoad + 2, "")) == false)
 		{
 			// +2 because keys are one-based: index 3 current, next level's key is 5.
 			PlayerPrefs.SetInt(GetLevelNameForSave(GroupNumUnlockNetLevel, LevelToLoad + 2, ""), 0); 

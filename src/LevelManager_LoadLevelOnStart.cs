@@ -22,6 +22,7 @@ public class LevelManager_LoadLevelOnStart : MonoBehaviour
 				if (m_LevelManager_LevelsContainer.Groups[n].SceneObject_[n1].NameScene == LevelName)
 				{	
 					LevelManager_Data.LevelManager_SceneNameToLoad = m_LevelManager_LevelsContainer.Groups[n].SceneObject_[n1].SceneLoadString;
+					LevelManager_Data.LevelManager_LevelNameToLoad = m_LevelManager_LevelsContainer.Groups[n].SceneObject_[n1].NameScene;
 					Application.LoadLevel(m_LevelManager_LevelsContainer.LoadingScenestring);
 				}
 			}

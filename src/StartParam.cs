@@ -17,7 +17,7 @@ public class StartParam : MonoBehaviour
 	{
         Time.timeScale = 1;
         AudioListener.volume = 1;
-        Application.targetFrameRate = 60;
+        Application.targetFrameRate = PlayerPrefs.GetInt("FrameRate", 60);
         //Set Light Param
         Light = FindObjectOfType(typeof(Light)) as Light;
         if (Light != null)

@@ -21,6 +21,8 @@ public class WP8RateUsPopUp : WP8PopupBase
 
     public void OnOkDel()
     {
+        OnComplete(WP8DialogResult.YES);
+        Destroy(gameObject);
     }
 
     /// <summary>

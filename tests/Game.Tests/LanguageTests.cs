@@ -89,6 +89,15 @@ public class LanguageTests : GameTest
 	}
 
 	[Fact]
+	public void TheLanguageNameInChineseIsChinese()
+	{
+		PlayerPrefs.SetString("LanguageName", "zh");
+		Text text = Label<LanguageNames_Text>("");
+		Frames(1);
+		Assert.Equal("中文", text.text);
+	}
+
+	[Fact]
 	public void TextFromIdUpdateFollowsALanguageChange()
 	{
 		PlayerPrefs.SetString("LanguageName", "en");

@@ -80,6 +80,21 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
+	public void ALevelOpenedOnStartSavesItsOwnStars()
+	{
+		LevelManager_Data.LevelManager_LevelNameToLoad = "CountrySide_2";
+		Obj("Start", null, typeof(LevelManager_LoadLevelOnStart)).GetComponent<LevelManager_LoadLevelOnStart>().LevelName = "UrbanArea_1";
+		Frames(4);
+		Assert.Equal("UrbanArea_1", Active());
+		GameSystem.YouHaveStarsGS = 2;
+		Obj("Finish", null, typeof(LevelManager_SetStarsOnEnable));
+		Frames(1);
+		Assert.Equal(2, PlayerPrefs.GetInt("Unlocked_1_1"));
+		Assert.True(PlayerPrefs.HasKey("Unlocked_1_2"));
+		Assert.False(PlayerPrefs.HasKey("Unlocked_0_2"));
+	}
+
+	[Fact]
 	public void TheLoadingScenesByNumberLoadTheirBuildIndex()
 	{
 		Obj("Loader", null, typeof(LoadSceneByNum)).GetComponent<LoadSceneByNum>().LevelNum = 5;
@@ -333,6 +348,20 @@ public class LevelTests : GameTest
 		PlayerPrefs.SetInt("Unlocked_0_13", 1);
 		LevelManager_Functions.CheckIfGroupIsFinishedAndUlockNext();
 		Assert.True(PlayerPrefs.HasKey("Unlocked_1"));
+	}
+
+	[Fact]
+	public void ReplayingALevelAndUnlockingAGroupKeepSavedStars()
+	{
+		PlayerPrefs.SetInt("Unlocked_0_4", 2);
+		LevelManager_Data.LevelManager_LevelNameToLoad = "CountrySide_3";
+		GameSystem.YouHaveStarsGS = 3;
+		Obj("Finish", null, typeof(LevelManager_SetStarsOnEnable));
+		Frames(1);
+		Assert.Equal(2, PlayerPrefs.GetInt("Unlocked_0_4"));
+		LevelManager_Functions.UnlockGroupLevels("CountrySide");
+		Assert.Equal(3, PlayerPrefs.GetInt("Unlocked_0_3"));
+		Assert.Equal(2, PlayerPrefs.GetInt("Unlocked_0_4"));
 	}
 
 	[Fact]

@@ -120,6 +120,18 @@ public class OptionsTests : GameTest
 	}
 
 	[Fact]
+	public void ALevelKeepsTheSavedFrameRateOr60()
+	{
+		Obj("Level", null, typeof(GameSystem), typeof(StartParam));
+		Frames(1);
+		Assert.Equal(60, Application.targetFrameRate);
+		PlayerPrefs.SetInt("FrameRate", 30);
+		Obj("Level", null, typeof(GameSystem), typeof(StartParam));
+		Frames(1);
+		Assert.Equal(30, Application.targetFrameRate);
+	}
+
+	[Fact]
 	public void ASliderLoadsItsSavedValueAndSavesOnlyAChange()
 	{
 		PlayerPrefs.SetFloat("MusicVolume", 0.3f);

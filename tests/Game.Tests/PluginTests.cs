@@ -71,7 +71,10 @@ public class PluginTests : GameTest
 		rate.OnComplete += r => result = r;
 		rate.OnOkDel();
 		Frames(1);
-		Assert.True(rate);
+		Assert.Equal(WP8DialogResult.YES, result);
+		Assert.False(rate);
+		rate = WP8RateUsPopUp.Create("Rate", "Rate us");
+		rate.OnComplete += r => result = r;
 		rate.OnCancelDel();
 		Frames(1);
 		Assert.Equal(WP8DialogResult.DECLINED, result);
