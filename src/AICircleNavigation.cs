@@ -34,7 +34,7 @@ public class AICircleNavigation : MonoBehaviour {
 		{
 			float distanceToWayPoint = Vector3.Distance(waypointsContainer.waypoints[currentWaypoint].position, transform.position);
 			currentWaypoint++;
-			
+			if(currentWaypoint == WayPoinCount){currentWaypoint = 0;}
 			
 			if (distanceToWayPoint<5.0f)
 			{

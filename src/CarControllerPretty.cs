@@ -690,7 +690,7 @@ public class CarControllerPretty : MonoBehaviour {
 			clutchInput = 0f;
 		
 		//Gearing Up and Down
-		if (currentGear < NoOfGears && changingGear == false && speed >= gearSpeed[currentGear] * 1.1f && m_WheelColliders[0].rpm > 0f)
+		if (currentGear < gearSpeed.Length - 1 && changingGear == false && speed >= gearSpeed[currentGear] * 1.1f && m_WheelColliders[0].rpm > 0f)
         {
 			// StartCoroutine with a string looks the method up by name, so renaming ChangingGear
 			// stops gear changes without any compile error.

@@ -165,9 +165,9 @@ void LateUpdate () {
 			
 		}
 		
-		GlobalAiWorkTimer++;
+		RandomSpawn.GlobalAiWorkTimer++;
 		// Shared frame counter cycling 1..MaxGroups-1, with the same range as AiGroupNum.
-		if(GlobalAiWorkTimer == MaxGroups){GlobalAiWorkTimer = 1;}
+		if(RandomSpawn.GlobalAiWorkTimer == MaxGroups){RandomSpawn.GlobalAiWorkTimer = 1;}
 		
 		
 	}
@@ -206,6 +206,7 @@ void LateUpdate () {
 		
 		AiGroupNum++;
 		if(AiGroupNum == MaxGroups){AiGroupNum = 1;}
+		Clone[Clone.Count - 1].GetComponent<AITraficCarController>().AiGroupNum = AiGroupNum;
 	}
 
 

@@ -166,6 +166,7 @@ public class RandomSpawn : MonoBehaviour {
 		for (int i = 0; i < maxclone; i++)
 		{
 			Clone[i] = ( Instantiate (prefab [UnityEngine.Random.Range (0, prefab.Count)],  new Vector3(-99999,-99999,-99999),Quaternion.identity)as GameObject);
+			Clone[i].SetActive (false);
 			
 			
 			AiGroupNum++;
@@ -257,15 +258,14 @@ public class RandomSpawn : MonoBehaviour {
 		if (!spawning && clone !=maxclone && num !=0) 
 		{
 			timer ++ ;
-			// The exclusive upper bound num-1 means the last compacted entry is never picked.
-			randomPick = UnityEngine.Random.Range(0, num -1);
+			randomPick = UnityEngine.Random.Range(0, num);
 		}
 		
 		if (timer == timeAddClone)
 		{
 			if (location == CloneLocation[randomPick])
 			{
-				randomPick = UnityEngine.Random.Range(0, num -1);
+				randomPick = UnityEngine.Random.Range(0, num);
 			}
 			
 			if (CloneLocation[randomPick] != null)
@@ -287,7 +287,7 @@ public class RandomSpawn : MonoBehaviour {
 		}
 		
 		//distanceCollider
-		if (timer >= timeAddClone+2  && randomPick < (num-1)) 
+		if (timer >= timeAddClone+2  && randomPick < num) 
 		{
 			timer = 0 ;
 			// Used as the ray length, measured as in RandomCircleSpawn.
@@ -365,6 +365,7 @@ public class RandomSpawn : MonoBehaviour {
 		else
 		{
 			Clone[iClone] = ( Instantiate (prefab [UnityEngine.Random.Range (0, prefab.Count)],new Vector3(-99999 ,-99999,-99999),Quaternion.identity)as GameObject);
+			Clone[iClone].SetActive (false);
 			Clone[iClone].GetComponent<AITraficCarController>().AiGroupNum = AiGroupiClone;
 		}
 		

@@ -224,6 +224,18 @@ public class TrafficTests : GameTest
 	}
 
 	[Fact]
+	public void AFastCarStaysInItsTopGear()
+	{
+		GameObject car = AICar();
+		Drive(car, Waypoint("A", new Vector3(0, 0, 500)));
+		Frames(1);
+		car.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 26);
+		foreach (WheelCollider w in car.GetComponentsInChildren<WheelCollider>()) w.rpm = 100;
+		Frames(200);
+		Assert.Equal(4, typeof(CarControllerPretty).GetField("currentGear", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(car.GetComponent<CarControllerPretty>()));
+	}
+
+	[Fact]
 	public void UserControlDrivesTheCarInAIModeAndFromTheKeys()
 	{
 		GameObject car = AICar();
@@ -275,6 +287,46 @@ public class TrafficTests : GameTest
 	}
 
 	[Fact]
+	public void ASingleSpawnPointInRangeGetsACar()
+	{
+		Obj("Camera", null, typeof(Camera)).tag = "Camera";
+		Obj("Cars", null, typeof(AICarContainer)).GetComponent<AICarContainer>().UteEmptyContainer = new[] { AICar(prefab: true) };
+		Transform point = Waypoint("Spawn", new Vector3(0, 0, 40), Waypoint("Road", new Vector3(0, 0, 200)));
+		point.tag = "SpawnWaypoint";
+		point.gameObject.AddComponent<BoxCollider>().enabled = false;
+		point.gameObject.AddComponent<TrigerCheck>().enabled = false;
+		Block("Buildings", new Vector3(0, 0, 10)).GetComponent<BoxCollider>().size = new Vector3(40, 10, 1);
+		GameObject spawner = Obj("Spawner", null, typeof(AIRandomTraficWaypointsContainer));
+		spawner.GetComponent<AIRandomTraficWaypointsContainer>().waypoints = new[] { point }.ToList();
+		RandomSpawn spawn = spawner.AddComponent<RandomSpawn>();
+		spawn.UteEmpty = true;
+		spawn.maxclone = 4;
+		Frames(300);
+		Assert.Contains(spawn.Clone, c => c.activeSelf && c.transform.position.z == 40);
+	}
+
+	[Fact]
+	public void ThePoolStartsSwitchedOffAndNeverPassesItsCap()
+	{
+		Obj("Camera", null, typeof(Camera)).tag = "Camera";
+		Obj("Cars", null, typeof(AICarContainer)).GetComponent<AICarContainer>().UteEmptyContainer = new[] { AICar(prefab: true) };
+		Transform road = Waypoint("Road", new Vector3(0, 0, 200));
+		Transform[] points = Enumerable.Range(0, 3).Select(i => Waypoint("Spawn " + i, new Vector3(i * 5 - 5, 0, 40), road)).ToArray();
+		foreach (Transform p in points) { p.tag = "SpawnWaypoint"; p.gameObject.AddComponent<BoxCollider>().enabled = false; p.gameObject.AddComponent<TrigerCheck>().enabled = false; }
+		Block("Buildings", new Vector3(0, 0, 10)).GetComponent<BoxCollider>().size = new Vector3(40, 10, 1);
+		GameObject spawner = Obj("Spawner", null, typeof(AIRandomTraficWaypointsContainer));
+		spawner.GetComponent<AIRandomTraficWaypointsContainer>().waypoints = points.ToList();
+		RandomSpawn spawn = spawner.AddComponent<RandomSpawn>();
+		spawn.UteEmpty = true;
+		spawn.maxclone = 2;
+		Frames(1);
+		Assert.All(spawn.Clone, c => Assert.False(c.activeSelf));
+		Frames(300);
+		Assert.Equal(2, spawn.clone);
+		Assert.Equal(2, spawn.Clone.Count(c => c.activeSelf));
+	}
+
+	[Fact]
 	public void TheOlderSpawnerAddsACarAtAPointInItsRing()
 	{
 		Obj("MainCamera").tag = "MainCamera";
@@ -320,6 +372,44 @@ public class TrafficTests : GameTest
 		Frames(1);
 		Assert.Equal(1, nav.currentWaypoint);
 		Assert.Equal(1, nav.totalWaypointPassed);
+	}
+
+	[Fact]
+	public void CircleCarsDriveAfterALevelWithTheOtherSpawner()
+	{
+		RandomSpawn.GlobalAiWorkTimer = 2;
+		Obj("MainCamera").tag = "MainCamera";
+		Engine.Layers = Engine.Layers.Concat(new[] { "", "", "AILayer" }).ToArray();
+		GameObject prefab = AICar(prefab: true);
+		prefab.GetComponent<AIRandomNavigation>().enabled = false;
+		GameObject cars = Obj("Cars", null, typeof(AICarContainer));
+		cars.tag = "AICarContainer";
+		cars.GetComponent<AICarContainer>().UteEmptyContainer = new[] { prefab };
+		Transform point = Waypoint("Point", new Vector3(0, 0, 60));
+		point.gameObject.AddComponent<TrigerCheck>();
+		Block("Buildings", new Vector3(0, 0, 30)).layer = 8;
+		Transform p2 = Waypoint("P2", new Vector3(10, 0, 80));
+		Scene(() => Obj("Loop", null, typeof(RCCAIWaypointsContainer), typeof(RandomCircleSpawn)).GetComponent<RCCAIWaypointsContainer>().waypoints = new[] { point, p2 }.ToList());
+		Object.FindObjectOfType<RandomCircleSpawn>().UteEmpty = true;
+		Frames(16);
+		GameObject car = Assert.Single(Object.FindObjectOfType<RandomCircleSpawn>().Clone);
+		WheelCollider front = car.GetComponentsInChildren<WheelCollider>()[0];
+		Assert.True(front.steerAngle > 0);
+		Assert.True(front.motorTorque > 0);
+	}
+
+	[Fact]
+	public void ACircleCarAtTheLastPointStartsItsRouteAtTheFirst()
+	{
+		Transform[] points = Enumerable.Range(0, 4).Select(i => Obj("P" + i).transform).ToArray();
+		for (int i = 0; i < 4; i++) points[i].position = new Vector3(0, 0, i * 20);
+		Scene(() => Obj("Loop", null, typeof(RCCAIWaypointsContainer)).GetComponent<RCCAIWaypointsContainer>().waypoints = points.ToList());
+		GameObject car = AICar();
+		car.GetComponent<AIRandomNavigation>().enabled = false;
+		car.transform.position = new Vector3(0, 0, 61);
+		car.SetActive(true);
+		Frames(1);
+		Assert.Equal(points, car.GetComponent<AICircleNavigation>().waypointsContainerNew);
 	}
 
 	[Fact]
