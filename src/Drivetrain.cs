@@ -57,6 +57,16 @@ public class Drivetrain : MonoBehaviour {
 			if (nextGear <= 0) { float gas = throttle; throttle = brake; brake = gas; }
 		}
 
+		// Manual gearbox: the gear buttons shift one gear each; with manual reverse too, down from the
+		// first forward gear goes through neutral to reverse.
+		int lowestGear = GameSystem.AutoRevers == 0 ? 0 : 2;
+		if (GameSystem.AutoTransmission == 0 && nextGear >= lowestGear) {
+			if (GameSystem.GearUp && nextGear < gearRatios.Length - 1) { nextGear++; }
+			if (GameSystem.GearDown && nextGear > lowestGear) { nextGear--; }
+		}
+		GameSystem.GearUp = false;
+		GameSystem.GearDown = false;
+
 		float ratio = gearRatios[nextGear] * finalDriveRatio;
 		rpm = Mathf.Clamp(Mathf.Abs(wheelRPM * ratio), idleRPM, maxRPM);
 

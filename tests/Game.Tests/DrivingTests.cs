@@ -106,6 +106,47 @@ public class DrivingTests : GameTest
 	}
 
 	[Fact]
+	public void TheGearButtonsShiftAManualGearboxOneGearAPressDownToReverse()
+	{
+		Truck(2);
+		Obj("Option", null, typeof(ChangeAutoTransmission)).GetComponent<ChangeAutoTransmission>().AutoTransmissionDisable();
+		Obj("Option", null, typeof(ChangeAutoRevers)).GetComponent<ChangeAutoRevers>().AutoReversDisable();
+		GearButtonsMobileCarControl gears = Obj("Gears", null, typeof(GearButtonsMobileCarControl)).GetComponent<GearButtonsMobileCarControl>();
+		GUITexture up = gears.gearUpButton = Obj("Up", null, typeof(GUITexture)).GetComponent<GUITexture>();
+		up.pixelInset = new Rect(50, 300, 128, 128);
+		GUITexture down = gears.gearDownButton = Obj("Down", null, typeof(GUITexture)).GetComponent<GUITexture>();
+		down.pixelInset = new Rect(50, 450, 128, 128);
+		int Press(GUITexture button)
+		{
+			Engine.Touches = new[] { TouchAt(button.pixelInset.x + 10, button.pixelInset.y + 10, TouchPhase.Began) };
+			Frames(1);
+			Hold(button, 3);
+			return Drivetrain.nextGear;
+		}
+
+		Assert.Equal(3, Press(up));
+		Assert.Equal(2, Press(down));
+		Assert.Equal(1, Press(down));
+		Assert.Equal(0, Press(down));
+		Assert.Equal(0, Press(down));
+		Hold(gas, 3);
+		Assert.True(drive.poweredWheels.All(w => w.motorTorque < 0));
+		Assert.Equal(1, Press(up));
+	}
+
+	[Fact]
+	public void TheGearFlagsChangeNothingInAutomaticMode()
+	{
+		Truck();
+		GameSystem.GearUp = true;
+		Frames(1);
+		Assert.Equal(2, Drivetrain.nextGear);
+		GameSystem.GearDown = true;
+		Frames(1);
+		Assert.Equal(2, Drivetrain.nextGear);
+	}
+
+	[Fact]
 	public void WithoutAutomaticReverseBrakingStaysBraking()
 	{
 		Truck();
