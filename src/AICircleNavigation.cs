@@ -36,6 +36,7 @@ public class AICircleNavigation : MonoBehaviour {
 			currentWaypoint++;
 			if(currentWaypoint == WayPoinCount){currentWaypoint = 0;}
 			
+			
 			if (distanceToWayPoint<5.0f)
 			{
 				waypointsContainerNew[0] = waypointsContainer.waypoints[currentWaypoint];
