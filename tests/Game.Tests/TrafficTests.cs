@@ -372,6 +372,13 @@ public class TrafficTests : GameTest
 		Frames(1);
 		Assert.Equal(1, nav.currentWaypoint);
 		Assert.Equal(1, nav.totalWaypointPassed);
+
+		GameObject last = AICar();
+		last.GetComponent<AIRandomNavigation>().enabled = false;
+		last.transform.position = new Vector3(0, 0, 61);
+		last.SetActive(true);
+		Frames(1);
+		Assert.Equal(points, last.GetComponent<AICircleNavigation>().waypointsContainerNew);
 	}
 
 	[Fact]
@@ -396,20 +403,6 @@ public class TrafficTests : GameTest
 		WheelCollider front = car.GetComponentsInChildren<WheelCollider>()[0];
 		Assert.True(front.steerAngle > 0);
 		Assert.True(front.motorTorque > 0);
-	}
-
-	[Fact]
-	public void ACircleCarAtTheLastPointStartsItsRouteAtTheFirst()
-	{
-		Transform[] points = Enumerable.Range(0, 4).Select(i => Obj("P" + i).transform).ToArray();
-		for (int i = 0; i < 4; i++) points[i].position = new Vector3(0, 0, i * 20);
-		Scene(() => Obj("Loop", null, typeof(RCCAIWaypointsContainer)).GetComponent<RCCAIWaypointsContainer>().waypoints = points.ToList());
-		GameObject car = AICar();
-		car.GetComponent<AIRandomNavigation>().enabled = false;
-		car.transform.position = new Vector3(0, 0, 61);
-		car.SetActive(true);
-		Frames(1);
-		Assert.Equal(points, car.GetComponent<AICircleNavigation>().waypointsContainerNew);
 	}
 
 	[Fact]
