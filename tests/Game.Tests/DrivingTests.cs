@@ -210,6 +210,31 @@ public class DrivingTests : GameTest
 	}
 
 	[Fact]
+	public void TheSteeringWheelSteersByWhereItIsTouchedAndCentresWhenLetGo()
+	{
+		ControlRoundSwitcher sw = Obj("Control", null, typeof(AudioSource), typeof(ControlRoundSwitcher)).GetComponent<ControlRoundSwitcher>();
+		sw.NextControl();
+		sw.NextControl();
+		sw.NextControl();
+		PlayerPrefs.SetFloat("Sensitivity", 0.5f);
+		Truck(PlayerPrefs.GetInt("ControlType"));
+		GUITexture wheel = Obj("Wheel", null, typeof(SteerWheelMobileCarControl), typeof(GUITexture)).GetComponent<GUITexture>();
+		wheel.GetComponent<SteerWheelMobileCarControl>().steeringWheel = wheel;
+		wheel.pixelInset = new Rect(100, 50, 200, 200);
+		float SteerAt(params Touch[] touches)
+		{
+			Engine.Touches = touches;
+			Frames(2);
+			return drive.steeredWheels[0].steerAngle;
+		}
+
+		Assert.Equal(15, SteerAt(TouchAt(299, 150, TouchPhase.Stationary)), 0);
+		Assert.Equal(-7.5f, SteerAt(TouchAt(150, 150, TouchPhase.Moved)), 3);
+		Assert.Equal(0, SteerAt(TouchAt(400, 150, TouchPhase.Stationary)));
+		Assert.Equal(0, SteerAt());
+	}
+
+	[Fact]
 	public void TheJoystickTurnsTouchesIntoMotorSteerAndHandbrake()
 	{
 		EdyJoystickPC pad = Obj("Pad", null, typeof(EdyJoystickPC)).GetComponent<EdyJoystickPC>();
