@@ -7,25 +7,22 @@ using UnityEngine;
 public class SteerWheelMobileCarControl : MonoBehaviour {
 
 	public GUITexture steeringWheel;
-	
-	private float Steer=0;
-
 
 	void Update () 
 	{
 		if(Time.timeScale > 0)
 		{
 			// With no touch on the wheel it is back at centre.
-			Steer = 0;
+			float steer = 0;
 			foreach (Touch touch in Input.touches) 
 			{
 				if (steeringWheel.HitTest (touch.position)) {
-					Steer = (touch.position.x - steeringWheel.pixelInset.x) / steeringWheel.pixelInset.width * 2 - 1;
+					steer = (touch.position.x - steeringWheel.pixelInset.x) / steeringWheel.pixelInset.width * 2 - 1;
 				}
 			}
 
 			// Only written while unpaused, so a pause freezes the last steering value.
-			GameSystem.TouchSteerGS = Steer;
+			GameSystem.TouchSteerGS = steer;
 		}
 	}
 }
