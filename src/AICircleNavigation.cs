@@ -30,7 +30,7 @@ public class AICircleNavigation : MonoBehaviour {
 		waypointsContainer = FindObjectOfType (typeof(RCCAIWaypointsContainer)) as RCCAIWaypointsContainer;
 		// Looks for a waypoint within 5 units of the car and copies the route from the point after
 		// it into waypointsContainerNew, wrapping back to the first waypoint at the end.
-		for (int i = 0; i <= WayPoinCount; i++) 
+		for (int i = 0; i < WayPoinCount; i++) 
 		{
 			float distanceToWayPoint = Vector3.Distance(waypointsContainer.waypoints[currentWaypoint].position, transform.position);
 			currentWaypoint++;
@@ -78,10 +78,10 @@ public class AICircleNavigation : MonoBehaviour {
 			currentWaypoint++;
 			totalWaypointPassed++;
 			currentWaypointNew = currentWaypoint + 1;
-			// The look-ahead index wraps to 1, not 0.
+			// The look-ahead index wraps round past the last waypoint.
 			if(currentWaypointNew>=WayPoinCount)
 			{
-				currentWaypointNew = 1;
+				currentWaypointNew -= WayPoinCount;
 			}
 			
 			if (currentWaypoint >= WayPoinCount) 

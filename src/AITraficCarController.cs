@@ -512,17 +512,17 @@ public class AITraficCarController : MonoBehaviour
 		}
 		this.smoothinput = Mathf.Clamp(this.smoothinput, -1f, 1f);
 		float x = this.rigid.transform.eulerAngles.x;
-		// This branch takes any |steer| > 0.2, so the 0.65 branch below is reached only through
-		// pitch between 10 and 20 degrees.
-		if (Mathf.Abs(this.steerInput) > 0.2f || (x > 5f && x < 10f))
-		{
-			this.inBrakeZone = true;
-			this.maximumSpeedInBrakeZone = this.maximumSpeed * 0.8f;
-		}
-		else if (Mathf.Abs(this.steerInput) > 0.5f || (x > 10f && x < 20f))
+		// Sharp turns (|steer| > 0.5) or a steep pitch take the lower 0.65 limit before the milder
+		// 0.8 one.
+		if (Mathf.Abs(this.steerInput) > 0.5f || (x > 10f && x < 20f))
 		{
 			this.inBrakeZone = true;
 			this.maximumSpeedInBrakeZone = this.maximumSpeed * 0.65f;
+		}
+		else if (Mathf.Abs(this.steerInput) > 0.2f || (x > 5f && x < 10f))
+		{
+			this.inBrakeZone = true;
+			this.maximumSpeedInBrakeZone = this.maximumSpeed * 0.8f;
 		}
 		else
 		{
@@ -580,7 +580,7 @@ public class AITraficCarController : MonoBehaviour
 			if (this.carControllerPretty.speed > 10f)
 			{
 				this.ignoreWaypointFloat = 0.5f;
-				this.newinputSteerCar_bot = 0.4f;
+				this.newinputSteerCar_bot = 0.6f;
 				this.resetTimeAIChange = 0;
 			}
 		}
@@ -599,8 +599,8 @@ public class AITraficCarController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Puts the car into a final parked state. Its own controller, the car controller and both
-	/// navigators are disabled, so FixedUpdate stops; both navigator components have to exist.
+	/// Puts the car into a final parked state. Its own controller, the car controller and the
+	/// navigators it has are disabled, so FixedUpdate stops.
 	/// </summary>
 	public void ParkingAI()
 	{
@@ -612,8 +612,14 @@ public class AITraficCarController : MonoBehaviour
 		this.carControllerPretty.StopSound();
 		base.GetComponent<AITraficCarController>().enabled = false;
 		this.carControllerPretty.enabled = false;
-		base.GetComponent<AIRandomNavigation>().enabled = false;
-		base.GetComponent<AICircleNavigation>().enabled = false;
+		if (base.GetComponent<AIRandomNavigation>() != null)
+		{
+			base.GetComponent<AIRandomNavigation>().enabled = false;
+		}
+		if (base.GetComponent<AICircleNavigation>() != null)
+		{
+			base.GetComponent<AICircleNavigation>().enabled = false;
+		}
 		this.FinishParkingAI = true;
 	}
 

@@ -28,7 +28,10 @@ public class AITraficWaypointsContainer : MonoBehaviour
 		for (int i = 0; i < this.waypoints.Count; i++)
 		{
 			Gizmos.color = new Color(0f, 1f, 1f, 0.3f);
-			Gizmos.DrawSphere(this.waypoints[i].transform.position, 0.5f);
+			if (this.waypoints[i])
+			{
+				Gizmos.DrawSphere(this.waypoints[i].transform.position, 0.5f);
+			}
 			if (i < this.waypoints.Count - 1 && this.waypoints[i] && this.waypoints[i + 1] && this.waypoints.Count > 0)
 			{
 				Gizmos.color = Color.green;

@@ -760,11 +760,11 @@ public class CarControllerPretty : MonoBehaviour {
 		if (m_StartedSound)
         {
 
-			//Just default Audio Source Volume Management
-			maxGearShiftingSoundVolume = .3f;
-			maxCrashSoundVolume = 1f;
-			maxWindSoundVolume = .25f;
-			maxBrakeSoundVolume = .35f;
+			//Just default Audio Source Volume Management, at the effects volume
+			maxGearShiftingSoundVolume = .3f * GameSystem.SoundsVolume;
+			maxCrashSoundVolume = 1f * GameSystem.SoundsVolume;
+			maxWindSoundVolume = .25f * GameSystem.SoundsVolume;
+			maxBrakeSoundVolume = .35f * GameSystem.SoundsVolume;
 			
 			if (engineSoundOn)
             {

@@ -46,7 +46,8 @@ using UnityEngine;
             {
 
                 Gizmos.color = new Color(0f, 1f, 1f, 0.3f);
-                Gizmos.DrawSphere(waypoints[i].transform.position, 0.5f);
+                if (waypoints[i])
+                    Gizmos.DrawSphere(waypoints[i].transform.position, 0.5f);
 
                 if (i < waypoints.Count - 1 && waypoints[i] && waypoints[i + 1] && waypoints.Count > 0)
                 {

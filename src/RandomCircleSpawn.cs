@@ -128,16 +128,16 @@ void LateUpdate () {
 				}
 				
 			}
-			else if(Distance >  distanceAddClone) 
+			else
 			{
 				CloneLocation.Remove (WaypointsContainer.waypoin1[i].GetComponent<TrigerCheck>()) ;
 			}
 		}
 		
 		
-		// The timer only advances while a spawn point exists and the cap is not reached; Spawn
-		// resets it to 0.
-		if (!spawning && clone !=maxclone && CloneLocation.Count > 0)
+		// The timer only advances while a spawn point and a prefab exist and the cap is not
+		// reached; Spawn resets it to 0.
+		if (!spawning && clone !=maxclone && CloneLocation.Count > 0 && prefab.Count > 0)
 			
 		{
 			timer ++ ;
@@ -182,9 +182,8 @@ void LateUpdate () {
 		spawning = true;
 		timer = 0 ;
 		int LocationRan = UnityEngine.Random.Range(0, CloneLocation.Count);
-		// This measures from the camera to the direction vector rather than to the point itself;
-		// it serves as the ray length.
-		float Distance = Vector3.Distance (Camera.position, CloneLocation[LocationRan].transform.position - Camera.position);
+		// The distance from the camera to the point serves as the ray length.
+		float Distance = Vector3.Distance (Camera.position, CloneLocation[LocationRan].transform.position);
 		RaycastHit hitAI;
 		if (Physics.Raycast (Camera.position, CloneLocation[LocationRan].transform.position - Camera.position , out hitAI, Distance , layerMaskAI)
 			&& !CloneLocation[LocationRan].TrigerActivate && hitAI.collider.tag == "Buildings")

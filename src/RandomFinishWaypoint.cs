@@ -92,7 +92,7 @@ using UnityEngine;
 		void OnDrawGizmos () {
 
 		if(parkingPlace){
-			for (int i = 0; i < ParkingWay.Length; i++)
+			for (int i = 0; i < ParkingPlace.Length; i++)
 			{
 				Gizmos.color =  Color.yellow;
 			  Gizmos.DrawLine(thisTransform.position,ParkingPlace[i].position);

@@ -188,13 +188,13 @@ public class RandomSpawn : MonoBehaviour {
          
         if (Camera == null) { 
 			
-			// Start is re-run if the reference object is lost or the pool was never built, which
-			// rebuilds the prefab list and pool.
-			Start();
+			// A lost reference object is looked up again; Start is re-run only if the pool was
+			// never built, which rebuilds the prefab list and pool.
+			Camera = GameObject.FindGameObjectWithTag ("Car").transform;
 		}
 		
 		
-		if(Clone.Length < 2)
+		if(Clone.Length < maxclone)
 		{
 			Start();
 		}
@@ -291,7 +291,7 @@ public class RandomSpawn : MonoBehaviour {
 		{
 			timer = 0 ;
 			// Used as the ray length, measured as in RandomCircleSpawn.
-			float Distance = Vector3.Distance (Camera.position, location.transform.position - Camera.position);
+			float Distance = Vector3.Distance (Camera.position, location.transform.position);
 			float Distance1 = Vector3.Distance (Camera.position, location.transform.position);
 			if (!location.GetComponent<TrigerCheck>().TrigerActivate) 
 			{
@@ -336,7 +336,7 @@ public class RandomSpawn : MonoBehaviour {
 		
 		// Only one pool slot is checked per step, so despawning sweeps the pool over Clone.Length
 		// steps.
-		if (Clone[iClone] != null) {
+		if (Clone.Length > 0 && Clone[iClone] != null) {
 			
 			if(Clone[iClone].activeSelf)
 			{
@@ -362,7 +362,7 @@ public class RandomSpawn : MonoBehaviour {
 			}
 			
 		}
-		else
+		else if (Clone.Length > 0)
 		{
 			Clone[iClone] = ( Instantiate (prefab [UnityEngine.Random.Range (0, prefab.Count)],new Vector3(-99999 ,-99999,-99999),Quaternion.identity)as GameObject);
 			Clone[iClone].SetActive (false);
@@ -392,8 +392,8 @@ public class RandomSpawn : MonoBehaviour {
 
 			location.GetComponent<RandomWaypoints>().randomWay();	
 
-			// Takes the last inactive slot; if none is inactive, numberClone keeps its previous
-			// value.
+			// Takes the last inactive slot; if none is inactive, no car is placed.
+			numberClone = -1;
 			for (int i = 0; i < Clone.Length; i++)
 
 			{
@@ -408,16 +408,19 @@ public class RandomSpawn : MonoBehaviour {
 				
 			}
 
-			Clone[numberClone].transform.position = new Vector3(location.position.x,location.position.y+1.4f,location.position.z) ;
-			Clone[numberClone].transform.rotation = location.rotation ;
-			Clone[numberClone].SetActive (true);
-			
-			// Start is called by hand so the reused car resets its AI state.
-			Clone[numberClone].GetComponent<AITraficCarController>().Start();
-			
-			Clone[numberClone].GetComponent<AIRandomNavigation>().waypointsCont = location.GetComponent<RandomWaypoints>().randomWayTransform;
+			if (numberClone != -1)
+			{
+				Clone[numberClone].transform.position = new Vector3(location.position.x,location.position.y+1.4f,location.position.z) ;
+				Clone[numberClone].transform.rotation = location.rotation ;
+				Clone[numberClone].SetActive (true);
+				
+				// Start is called by hand so the reused car resets its AI state.
+				Clone[numberClone].GetComponent<AITraficCarController>().Start();
+				
+				Clone[numberClone].GetComponent<AIRandomNavigation>().waypointsCont = location.GetComponent<RandomWaypoints>().randomWayTransform;
 
-			clone++;
+				clone++;
+			}
 			
 			                
 

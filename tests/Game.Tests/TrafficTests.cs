@@ -224,8 +224,9 @@ public class TrafficTests : GameTest
 	}
 
 	[Fact]
-	public void AFastCarStaysInItsTopGear()
+	public void AFastCarStaysInItsTopGearAndBrakesForATurnAtTheEffectsVolume()
 	{
+		PlayerPrefs.SetFloat("SoundEffectsVolume", 0.5f);
 		GameObject car = AICar();
 		Drive(car, Waypoint("A", new Vector3(0, 0, 500)));
 		Frames(1);
@@ -233,6 +234,11 @@ public class TrafficTests : GameTest
 		foreach (WheelCollider w in car.GetComponentsInChildren<WheelCollider>()) w.rpm = 100;
 		Frames(200);
 		Assert.Equal(4, typeof(CarControllerPretty).GetField("currentGear", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(car.GetComponent<CarControllerPretty>()));
+
+		car.GetComponent<AIRandomNavigation>().waypointsCont = Waypoint("Turn", new Vector3(100, 0, 0));
+		Frames(5);
+		AudioSource brake = car.GetComponentsInChildren<AudioSource>().Single(a => a.name == "Brake Sound AudioSource");
+		Assert.InRange(brake.volume, 0.01f, 0.176f);
 	}
 
 	[Fact]
@@ -286,23 +292,26 @@ public class TrafficTests : GameTest
 		Assert.All(spawn.Clone, c => Assert.InRange(c.GetComponent<AITraficCarController>().AiGroupNum, 1, 2));
 	}
 
-	[Fact]
-	public void ASingleSpawnPointInRangeGetsACar()
+	[Theory]
+	[InlineData(0)]
+	[InlineData(120)]
+	public void ASingleSpawnPointInRangeGetsACar(float z)
 	{
+		player.transform.position = new Vector3(0, 0, z - 20);
 		Obj("Camera", null, typeof(Camera)).tag = "Camera";
 		Obj("Cars", null, typeof(AICarContainer)).GetComponent<AICarContainer>().UteEmptyContainer = new[] { AICar(prefab: true) };
-		Transform point = Waypoint("Spawn", new Vector3(0, 0, 40), Waypoint("Road", new Vector3(0, 0, 200)));
+		Transform point = Waypoint("Spawn", new Vector3(0, 0, z + 40), Waypoint("Road", new Vector3(0, 0, 200)));
 		point.tag = "SpawnWaypoint";
 		point.gameObject.AddComponent<BoxCollider>().enabled = false;
 		point.gameObject.AddComponent<TrigerCheck>().enabled = false;
-		Block("Buildings", new Vector3(0, 0, 10)).GetComponent<BoxCollider>().size = new Vector3(40, 10, 1);
+		Block("Buildings", new Vector3(0, 0, z + 30)).GetComponent<BoxCollider>().size = new Vector3(40, 10, 1);
 		GameObject spawner = Obj("Spawner", null, typeof(AIRandomTraficWaypointsContainer));
 		spawner.GetComponent<AIRandomTraficWaypointsContainer>().waypoints = new[] { point }.ToList();
 		RandomSpawn spawn = spawner.AddComponent<RandomSpawn>();
 		spawn.UteEmpty = true;
 		spawn.maxclone = 4;
 		Frames(300);
-		Assert.Contains(spawn.Clone, c => c.activeSelf && c.transform.position.z == 40);
+		Assert.Contains(spawn.Clone, c => c.activeSelf && c.transform.position.z == z + 40);
 	}
 
 	[Fact]
@@ -326,20 +335,75 @@ public class TrafficTests : GameTest
 		Assert.Equal(2, spawn.Clone.Count(c => c.activeSelf));
 	}
 
-	[Fact]
-	public void TheOlderSpawnerAddsACarAtAPointInItsRing()
+	[Theory]
+	[InlineData(0)]
+	[InlineData(1)]
+	public void ASmallPoolIsBuiltOnceAndKeptWhenThePlayersTruckIsReplaced(int maxclone)
 	{
-		Obj("MainCamera").tag = "MainCamera";
+		Obj("Camera", null, typeof(Camera)).tag = "Camera";
+		Obj("Cars", null, typeof(AICarContainer)).GetComponent<AICarContainer>().UteEmptyContainer = new[] { AICar(prefab: true) };
+		GameObject spawner = Obj("Spawner", null, typeof(AIRandomTraficWaypointsContainer));
+		RandomSpawn spawn = spawner.AddComponent<RandomSpawn>();
+		spawn.UteEmpty = true;
+		spawn.maxclone = maxclone;
+		Frames(5);
+		GameObject[] pool = spawn.Clone;
+		Assert.Equal(maxclone, pool.Length);
+		Assert.Equal(3, spawn.prefab.Count);
+
+		Object.DestroyImmediate(player);
+		Obj("New truck").tag = "Car";
+		Frames(5);
+		Assert.Same(pool, spawn.Clone);
+		Assert.Equal(3, spawn.prefab.Count);
+	}
+
+	[Fact]
+	public void ASpawnWhileEveryPooledCarIsOutMovesNoCar()
+	{
+		Obj("Camera", null, typeof(Camera)).tag = "Camera";
+		Obj("Cars", null, typeof(AICarContainer)).GetComponent<AICarContainer>().UteEmptyContainer = new[] { AICar(prefab: true) };
+		Transform road = Waypoint("Road", new Vector3(0, 0, 200));
+		Transform[] points = Enumerable.Range(0, 3).Select(i => Waypoint("Spawn " + i, new Vector3(i * 5 - 5, 0, 40), road)).ToArray();
+		foreach (Transform p in points) { p.tag = "SpawnWaypoint"; p.gameObject.AddComponent<BoxCollider>().enabled = false; p.gameObject.AddComponent<TrigerCheck>().enabled = false; }
+		Block("Buildings", new Vector3(0, 0, 10)).GetComponent<BoxCollider>().size = new Vector3(40, 10, 1);
+		GameObject spawner = Obj("Spawner", null, typeof(AIRandomTraficWaypointsContainer));
+		spawner.GetComponent<AIRandomTraficWaypointsContainer>().waypoints = points.ToList();
+		RandomSpawn spawn = spawner.AddComponent<RandomSpawn>();
+		spawn.UteEmpty = true;
+		spawn.maxclone = 6;
+		spawn.timeAddClone = 2;
+		for (int i = 0; i < 300 && spawn.clone < 6; i++) Frames(1);
+		GameObject crashed = spawn.Clone[2];
+		crashed.GetComponent<AITraficCarController>().Alarm = true;
+		crashed.transform.position = new Vector3(0, 0, 1000);
+		for (int i = 0; i < 6 && spawn.clone == 6; i++) Frames(1);
+		GameObject[] driving = spawn.Clone.Where(c => c != crashed).ToArray();
+		Vector3[] at = driving.Select(c => c.transform.position).ToArray();
+
+		Frames(4);
+		Assert.Equal(5, spawn.clone);
+		Assert.Equal(at, driving.Select(c => c.transform.position).ToArray());
+	}
+
+	[Theory]
+	[InlineData(0)]
+	[InlineData(100)]
+	public void TheOlderSpawnerAddsACarAtAPointInItsRing(float z)
+	{
+		GameObject camera = Obj("MainCamera");
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0, 0, z);
 		Engine.Layers = Engine.Layers.Concat(new[] { "", "", "AILayer" }).ToArray();
 		GameObject prefab = AICar(prefab: true);
 		GameObject cars = Obj("Cars", null, typeof(AICarContainer));
 		cars.tag = "AICarContainer";
 		cars.GetComponent<AICarContainer>().UteEmptyContainer = new[] { prefab };
-		Transform point = Waypoint("Point", new Vector3(0, 0, 60));
+		Transform point = Waypoint("Point", new Vector3(0, 0, z + 60));
 		point.gameObject.AddComponent<TrigerCheck>();
-		GameObject building = Block("Buildings", new Vector3(0, 0, 30));
+		GameObject building = Block("Buildings", new Vector3(0, 0, z + 50));
 		building.layer = 8;
-		Transform p2 = Waypoint("P2", new Vector3(10, 0, 60));
+		Transform p2 = Waypoint("P2", new Vector3(10, 0, z + 60));
 		RandomCircleSpawn spawn = null;
 		Scene(() =>
 		{
@@ -350,7 +414,7 @@ public class TrafficTests : GameTest
 		});
 		Frames(12);
 		GameObject car = Assert.Single(spawn.Clone);
-		Assert.Equal(new Vector3(0, 1.3f, 60), car.transform.position);
+		Assert.Equal(new Vector3(0, 1.3f, z + 60), car.transform.position);
 		Assert.Equal(1, spawn.clone);
 	}
 
