@@ -76,7 +76,7 @@ public class CraneHookMoveControl : MonoBehaviour
 					Sound.Play ();
 				}
 				
-				Sound.volume = Input.GetAxis(AxisName) + TouchMoveAxis * GameSystem.SoundsVolume;
+				Sound.volume = (Input.GetAxis(AxisName) + TouchMoveAxis) * GameSystem.SoundsVolume;
 				Sound.pitch = Input.GetAxis(AxisName) + TouchMoveAxis;
 			}
 			
@@ -90,7 +90,7 @@ public class CraneHookMoveControl : MonoBehaviour
 					Sound.Play ();
 				}
 				
-				Sound.volume = -Input.GetAxis(AxisName) - TouchMoveAxis * GameSystem.SoundsVolume;
+				Sound.volume = (-Input.GetAxis(AxisName) - TouchMoveAxis) * GameSystem.SoundsVolume;
 				Sound.pitch = -Input.GetAxis(AxisName) - TouchMoveAxis;
 			}
 			
@@ -104,13 +104,13 @@ public class CraneHookMoveControl : MonoBehaviour
 			if (Move > Max)
 			{
 				Move = Max;
-				Sound.volume = 0.8f * Input.GetAxis(AxisName) + 0.8f * TouchMoveAxis * GameSystem.SoundsVolume;
+				Sound.volume = (0.8f * Input.GetAxis(AxisName) + 0.8f * TouchMoveAxis) * GameSystem.SoundsVolume;
 				Sound.pitch = 0.8f * Input.GetAxis(AxisName) + 0.8f * TouchMoveAxis;
 			}
 			if (Move < Min)
 			{
 				Move = Min;
-				Sound.volume = 0.8f * -Input.GetAxis(AxisName) + 0.8f * -TouchMoveAxis * GameSystem.SoundsVolume;
+				Sound.volume = (0.8f * -Input.GetAxis(AxisName) + 0.8f * -TouchMoveAxis) * GameSystem.SoundsVolume;
 				Sound.pitch = 0.8f * -Input.GetAxis(AxisName) + 0.8f *- TouchMoveAxis;
 			}
 			

@@ -65,7 +65,7 @@ public class CraneMoveControl : MonoBehaviour
 					Sound.Play ();
 				}
 				
-				Sound.volume = Input.GetAxis(AxisName) + TouchMoveAxis * GameSystem.SoundsVolume;
+				Sound.volume = (Input.GetAxis(AxisName) + TouchMoveAxis) * GameSystem.SoundsVolume;
 				Sound.pitch = Input.GetAxis(AxisName) + TouchMoveAxis;
 			}
 			
@@ -79,14 +79,15 @@ public class CraneMoveControl : MonoBehaviour
 					Sound.Play ();
 				}
 				
-				Sound.volume = -Input.GetAxis(AxisName) - TouchMoveAxis * GameSystem.SoundsVolume;
+				Sound.volume = (-Input.GetAxis(AxisName) - TouchMoveAxis) * GameSystem.SoundsVolume;
 				Sound.pitch = -Input.GetAxis(AxisName) - TouchMoveAxis;
 			}
 			
 			if((Input.GetAxis(AxisName) >= -0.05f && Input.GetAxis(AxisName) <= 0.05f)
-			&& (TouchMoveAxis == 0))
+			&& (TouchMoveAxis >= -0.1f && TouchMoveAxis <= 0.1f))
 			{
-				// Stopping the motion here keeps the part from drifting once input ends.
+				// Stopping the motion here keeps the part from drifting once input ends or sits
+				// in the dead zone.
 				Move = 0;
 				Sound.Stop ();
 			}
@@ -103,13 +104,13 @@ public class CraneMoveControl : MonoBehaviour
 						// limit they change only the sound, apart from the Move = Min assignment.
 						if (CraneTransform.localPosition.x + Move > Max)
 						{
-							Sound.volume = 1.2f * Input.GetAxis(AxisName) + 0.8f * TouchMoveAxis * GameSystem.SoundsVolume;
+							Sound.volume = (1.2f * Input.GetAxis(AxisName) + 0.8f * TouchMoveAxis) * GameSystem.SoundsVolume;
 							Sound.pitch = 0.6f * Input.GetAxis(AxisName) + 0.8f * TouchMoveAxis;
 						}
 						if (CraneTransform.localPosition.x + Move < Min)
 						{
 							Move = Min;
-							Sound.volume = 1.2f * -Input.GetAxis(AxisName) + 0.8f * -TouchMoveAxis * GameSystem.SoundsVolume;
+							Sound.volume = (1.2f * -Input.GetAxis(AxisName) + 0.8f * -TouchMoveAxis) * GameSystem.SoundsVolume;
 							Sound.pitch = 0.6f * -Input.GetAxis(AxisName) + 0.8f * -TouchMoveAxis;
 						}
 

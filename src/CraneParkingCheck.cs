@@ -27,12 +27,17 @@ public class CraneParkingCheck : MonoBehaviour
         {
             counter += 1;
         }
+        else
+        {
+            // Cargo and other objects leave the crane's state alone.
+            return;
+        }
         if (counter == 0)
         {
             UnderCrane = false;
             StayUnderCrane = false;
             GameSystem.UnderCrane = false;
-            // An empty trigger also turns crane mode off everywhere.
+            // An emptied trigger also turns crane mode off everywhere.
             GameSystem.CraneEnable = false;
             // StartCrane marks the crane that drives GameSystem.UnderStartCrane.
             if (StartCrane)
@@ -57,6 +62,10 @@ public class CraneParkingCheck : MonoBehaviour
         if ((other.tag == "PlayerPrefToDisable") || (other.tag == "Car") || (other.tag == "Player"))
         {
             counter -= 1;
+        }
+        else
+        {
+            return;
         }
         if (counter == 0)
         {

@@ -32,15 +32,15 @@ public class CraneTouchMoveGrab : MonoBehaviour
     }
 	void FixedUpdate () 
 	{
-		// Yellow shows that cargo is in reach or already held. This replaces the pressed colour
-		// every step.
+		// Yellow shows that cargo is in reach or already held; otherwise the button shows the
+		// pressed colour while held and white once let go.
 		if (CraneTouchController.CanGrabBool || CraneTouchController.IsGrabbing)
 		{
 			image.color = Color.yellow;
 		}
 		else
 		{
-			image.color = colorimage;
+			image.color = BoolMove ? colorimage : Color.white;
 		}
 		
 		// The sprite swaps only from the other sprite, so any other assigned sprite is left alone.

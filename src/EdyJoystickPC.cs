@@ -165,14 +165,14 @@ public class EdyJoystickPC : MonoBehaviour
                     Motor = 0f;
                 }
             }
-            // Moves 0.025 toward zero every frame, with no snap window.
-            if (Motor < -0.0f)
+            // Moves 0.025 toward zero every frame and snaps to zero within one step of it.
+            if (Motor < -0.025f)
             {
                 Motor = Motor + 0.025f;
             }
             else
             {
-                if (Motor > 0.0f)
+                if (Motor > 0.025f)
                 {
                     Motor = Motor - 0.025f;
                 }

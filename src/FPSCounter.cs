@@ -90,9 +90,7 @@ public class FPSCounter : MonoBehaviour {
  		frames = 0;
  		gotIntervals++;
  		FpsSumm=FpsSumm+fps;     //Increment FPS SUMM (FPS SUMMERY)
- 		// TimeSumm is zero until the first frame's deltaTime is added below, so the very first
- 		// interval divides by zero.
- 		AvgFps=(float)(FpsSumm/TimeSumm);    //FPS SUMM/TIME SUMM = AvgFPS
+ 		AvgFps=(float)(FpsSumm/gotIntervals);    //FPS SUMM/INTERVALS = AvgFPS
  		}
  		        TimeSumm=TimeSumm+Time.deltaTime;
  		    // The half-second window saves the average roughly once, around 100 s of accumulated

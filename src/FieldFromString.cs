@@ -29,7 +29,7 @@ public class FieldFromString : MonoBehaviour
 	
     void Start()
     {
-        // i starts at 1, so the first frame reads Word1, and it rises by one every frame.
+        // i starts at 1, so the first frame reads Word1, and it rises by one every frame up to 19.
         i = 1;
         Word = "Word";
     }
@@ -43,5 +43,10 @@ public class FieldFromString : MonoBehaviour
         Debug.Log(Test);
 
         i++;
+        // Word19 is the last field, so the count starts again from Word1.
+        if (i > 19)
+        {
+            i = 1;
+        }
 	}
 }

@@ -13,8 +13,8 @@ public class SoundEffectVolumeSlider : MonoBehaviour {
 
         volume = gameObject.GetComponent<Slider>();
 
-        // A missing key reads as 0, so the slider starts at zero on first use.
-        volume.value = PlayerPrefs.GetFloat("SoundEffectsVolume");
+        // A missing key reads as full volume, the first-start default.
+        volume.value = PlayerPrefs.GetFloat("SoundEffectsVolume", 1.0F);
 
     }
 

@@ -236,6 +236,8 @@ public class CargoTests : GameTest
 		Assert.True(button.CraneControl.activeSelf);
 		Assert.False(button.CarControl.activeSelf);
 		Assert.True(view.Camera.activeSelf);
+		Enter(Obj("OtherCrane", null, typeof(BoxCollider), typeof(CraneParkingCheck)), Obj("Cargo", null, typeof(BoxCollider)));
+		Assert.True(GameSystem.CraneEnable);
 		button.ButtonUp();
 		Assert.Equal(Color.white, button.GetComponent<Image>().color);
 
@@ -284,6 +286,7 @@ public class CargoTests : GameTest
 	[Fact]
 	public void TouchButtonsRampTheCraneAxesThatMoveTheCraneAndTheHook()
 	{
+		PlayerPrefs.SetFloat("SoundEffectsVolume", 0.5f);
 		Crane();
 		Enter(parking.gameObject, truck);
 		button.ButtonDown();
@@ -326,6 +329,18 @@ public class CargoTests : GameTest
 		hook.transform.position = new Vector3(0, -2, 0);
 		Frames(2);
 		Assert.Equal(8, camera.transform.position.y, 3);
+
+		Engine.Axes["Horizontal"] = -1;
+		Engine.Axes["HookControl"] = -1;
+		Frames(1);
+		Assert.Equal(0.5f, beam.GetComponent<AudioSource>().volume, 3);
+		Assert.Equal(0.5f, hook.GetComponent<AudioSource>().volume, 3);
+		right.Move();
+		Frames(1);
+		Engine.Axes["Horizontal"] = 0;
+		float x = beam.transform.localPosition.x;
+		Frames(1);
+		Assert.Equal(x, beam.transform.localPosition.x);
 	}
 
 	[Fact]

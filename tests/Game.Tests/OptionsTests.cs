@@ -163,6 +163,10 @@ public class OptionsTests : GameTest
 	{
 		AudioSource noSaved = Obj("Once", null, typeof(AudioSource), typeof(SoundEffectsVolumeChanger)).GetComponent<AudioSource>();
 		Assert.Equal(0, noSaved.volume);
+		GameObject firstRun = Obj("First run", null, typeof(Slider), typeof(SoundEffectVolumeSlider));
+		Frames(1);
+		Assert.Equal(1, PlayerPrefs.GetFloat("SoundEffectsVolume"));
+		UnityEngine.Object.DestroyImmediate(firstRun);
 
 		PlayerPrefs.SetFloat("SoundEffectsVolume", 0.5f);
 		Slider effects = Obj("Effects", null, typeof(Slider), typeof(SoundEffectVolumeSlider)).GetComponent<Slider>();

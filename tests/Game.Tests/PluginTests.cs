@@ -43,6 +43,9 @@ public class PluginTests : GameTest
 		Assert.Equal("Word3", field.Field);
 		Assert.Equal(3, field.Test);
 		Assert.Equal(new[] { "1", "2", "3" }, Engine.Log);
+		Frames(17);
+		Assert.Equal("Word1", field.Field);
+		Assert.Equal(1, field.Test);
 	}
 
 	[Fact]
