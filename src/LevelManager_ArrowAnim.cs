@@ -6,10 +6,10 @@ public class LevelManager_ArrowAnim : MonoBehaviour
 	private float StartPosX;
 	
 	/// <summary>
-	/// Static, so every arrow shares one offset and direction.
+	/// Each arrow keeps its own offset and direction.
 	/// </summary>
-	public static bool GoRevers;
-	public static float postion;
+	public bool GoRevers;
+	public float postion;
 	private float ButtonOffset = 25;
 	private float ButtonMoveSpeed = 1;
 	

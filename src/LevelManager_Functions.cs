@@ -174,12 +174,12 @@ public class LevelManager_Functions : MonoBehaviour
 		{
 			if (_LevelManager_LevelsContainer.Groups[n].GroupName == GroupName)
 			{
-				LevelToLoad = _LevelManager_LevelsContainer.Groups[n].SceneObject_[SceneNum].SceneLoadString;
+				LevelToLoad = _LevelManager_LevelsContainer.Groups[n].SceneObject_[SceneNum].NameScene;
 			}
 		}
 		
-		// The scene string is then looked up as a name; unless some NameScene equals it, it passes
-		// through unchanged.
+		// The level's name is then looked up, which gives its scene string and makes it the
+		// current level.
 		LevelManager_Data.LevelManager_SceneNameToLoad = SceneNameFind(LevelToLoad);
 		Application.LoadLevel(_LevelManager_LevelsContainer.LoadingScenestring);
 	}
@@ -295,9 +295,8 @@ public class LevelManager_Functions : MonoBehaviour
 		_LevelManager_LevelsContainer = LevelManager_LevelsContainerFind(_LevelManager_LevelsContainer);
 		for (int n = 0; n < _LevelManager_LevelsContainer.Groups.Count; n++)
 		{
-			// Count - 1 with the +1 below unlocks keys 1..Count-1, leaving the last level's key
-			// untouched.
-			for (int n1 = 0; n1 < _LevelManager_LevelsContainer.Groups[n].SceneObject_.Count - 1; n1++)
+			// With the +1 below this unlocks keys 1..Count, the group's last level included.
+			for (int n1 = 0; n1 < _LevelManager_LevelsContainer.Groups[n].SceneObject_.Count; n1++)
 			{
 				if (GroupName == _LevelManager_LevelsContainer.Groups[n].GroupName.ToString() && PlayerPrefs.HasKey (GetLevelNameForSave(n, n1 + 1, "")) == false)
 				{
@@ -364,9 +363,8 @@ public class LevelManager_Functions : MonoBehaviour
 	public static bool IsNextGroup (int GroupNum, bool IsNextGroupBool)
 	{
 		_LevelManager_LevelsContainer = LevelManager_LevelsContainerFind(_LevelManager_LevelsContainer);
-		// True for any existing index, including the last group, so UnlockNextGroup can write a
-		// key one past the final group.
-		if (GroupNum < _LevelManager_LevelsContainer.Groups.Count)
+		// True only when a group follows this one.
+		if (GroupNum + 1 < _LevelManager_LevelsContainer.Groups.Count)
 		{
 			IsNextGroupBool = true;
 		} 
@@ -418,8 +416,7 @@ public class LevelManager_Functions : MonoBehaviour
 
 	
 	/// <summary>
-	/// Sums stars over keys 1..Count-1 per group, so each group's last level is not counted; the
-	/// total is also cached under "StarsEarned".
+	/// Sums stars over keys 1..Count per group; the total is also cached under "StarsEarned".
 	/// </summary>
 	public static int GetEarnedStars()
 	{
@@ -427,7 +424,7 @@ public class LevelManager_Functions : MonoBehaviour
 		_LevelManager_LevelsContainer = LevelManager_LevelsContainerFind(_LevelManager_LevelsContainer);
 		for (int n = 0; n < _LevelManager_LevelsContainer.Groups.Count; n++)
 		{
-			for (int n1 = 0; n1 < _LevelManager_LevelsContainer.Groups[n].SceneObject_.Count - 1; n1++)
+			for (int n1 = 0; n1 < _LevelManager_LevelsContainer.Groups[n].SceneObject_.Count; n1++)
 			{
 				StarsEarned = StarsEarned + PlayerPrefs.GetInt(GetLevelNameForSave(n, n1 + 1, ""));
 			}
@@ -443,7 +440,7 @@ public class LevelManager_Functions : MonoBehaviour
 		// Uses the cached container, so a lookup must already have run, which the two Find calls
 		// above ensure.
 		LevelManager_Data.Argument = _LevelManager_LevelsContainer.Groups[n].SceneObject_[n1].Argument; 
-		return LevelArgument;
+		return LevelManager_Data.Argument;
 	}
 	//~~~~~~~~~~~~~~~~~~~~~~~~~Pages
 	public static void OpenGroupsMenu()

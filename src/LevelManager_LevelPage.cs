@@ -234,7 +234,7 @@ public class LevelManager_LevelPage : MonoBehaviour
                             PosY = PosY - OffsetY;
                             if (row == 1)
                             {
-                                if (PosY < -OffsetY)
+                                if (PosY < 0)
                                     PosY = 0;
                             }
                             else if (row == 2)
@@ -245,10 +245,10 @@ public class LevelManager_LevelPage : MonoBehaviour
                             else if (row == 3)
                             {
                                 
-                                // The row-3 wrap limit of 1.75 times OffsetY differs from the
-                                // top-row height of 187.5 set at the start.
+                                // Past the third row (below -1.75 times OffsetY) it wraps to the
+                                // top-row height of 0.75 times OffsetY set at the start.
                                 if (PosY < -(1.75f * OffsetY))
-                                    PosY = (1.75f * OffsetY);
+                                    PosY = (0.75f * OffsetY);
                             }
 
                         }
@@ -261,7 +261,7 @@ public class LevelManager_LevelPage : MonoBehaviour
 
                         if (row == 1)
                         {
-                            if (PosY < -OffsetY)
+                            if (PosY < 0)
                                 PosY = 0;
                         }
                         else if (row == 2)
@@ -272,7 +272,7 @@ public class LevelManager_LevelPage : MonoBehaviour
                         else if (row == 3)
                         {
                             if (PosY < -(1.75f * OffsetY))
-                                PosY = (1.75f * OffsetY);
+                                PosY = (0.75f * OffsetY);
 
                         }
                     }
@@ -561,6 +561,7 @@ public class LevelManager_LevelPage : MonoBehaviour
                 if (Mathf.Abs(CurrentRectPosY - TargerRectPosY) < 10)
                 {
                     CurrentRectPosY = TargerRectPosY;
+                    RectTransform.localPosition = new Vector3(0, CurrentRectPosY, 0);
                     LevelManager_Data.LevelManager_OverMoveBool = false;
                 }
 
@@ -605,6 +606,7 @@ public class LevelManager_LevelPage : MonoBehaviour
                 if (Mathf.Abs(CurrentRectPosX - TargerRectPosX) < 10)
                 {
                     CurrentRectPosX = TargerRectPosX;
+                    RectTransform.localPosition = new Vector3(CurrentRectPosX, 0, 0);
                     LevelManager_Data.LevelManager_OverMoveBool = false;
                 }
 

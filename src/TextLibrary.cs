@@ -652,7 +652,7 @@ public class TextLibrary : MonoBehaviour {
 	/// Values are used as stored. Nothing here checks length or shortens text, so long entries must
 	/// fit the UI element that shows them.
 	/// </summary>
-	public static string de53 = "Machen Sie manuelles Getriebe in Einstellungen an, um bessere ";
+	public static string de53 = "Machen Sie manuelles Getriebe in Einstellungen an, um bessere Kontrolle über das Auto zu haben";
 	public static string fr53 = "Activez la boîte de vitesses manuelle dans les réglages pour avoir un meilleur contrôle de la voiture";
 	public static string pt53 = "";
 	public static string it53 = "per avere controllo migliore del mezzo puoi accendere il cambio manuale nelle impostazioni";
@@ -664,7 +664,7 @@ public class TextLibrary : MonoBehaviour {
 	public static string ar53 = " ''Aracı daha kontrollü kullanmak için manuel şanzımanı seç'' ";
 	public static string en54 = " ''Deliver the cargo to the next point for the limited time and don't lose it'' ";
 	public static string sp54 = "Lleve la carga hasta el próximo punto durante el tiempo limitado sin perdirla";
-	public static string de54 = "Liefern Sie die Ladung an den folgenden Punkt für die begrenzte Zeit und ";
+	public static string de54 = "Liefern Sie die Ladung an den folgenden Punkt für die begrenzte Zeit und verlieren Sie sie nicht";
 	public static string fr54 = "Livrez le fret au prochain point pour le temps limité et ne le perdez pas";
 	public static string pt54 = "";
 	public static string it54 = "Consegna la merce nel posto sucessivo in tempo limitato senza perderla";

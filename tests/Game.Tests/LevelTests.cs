@@ -67,6 +67,11 @@ public class LevelTests : GameTest
 		Frames(3);
 		Assert.Equal("UrbanArea_1", Active());
 		Assert.Equal("UrbanArea_1", LevelManager_Data.LevelManager_LevelNameToLoad);
+
+		LevelManager_Functions._LevelManager_LevelsContainer.Groups[1].SceneObject_[1].NameScene = "Downtown";
+		LevelManager_Functions.LoadLevelBySceneNumInGroup("1", "UrbanArea");
+		Assert.Equal("UrbanArea_2", LevelManager_Data.LevelManager_SceneNameToLoad);
+		Assert.Equal("Downtown", LevelManager_Data.LevelManager_LevelNameToLoad);
 	}
 
 	[Fact]
@@ -110,7 +115,7 @@ public class LevelTests : GameTest
 	LevelManager_LevelPage page;
 	GameObject groupMenu, levelMenu, next, prev;
 
-	void LevelManagerScene(AnimationPage animation = AnimationPage.Vertical, bool dots = false)
+	void LevelManagerScene(AnimationPage animation = AnimationPage.Vertical, bool dots = false, int rows = 2, int columns = 5)
 	{
 		Scene(() =>
 		{
@@ -148,6 +153,8 @@ public class LevelTests : GameTest
 				p.GroupName = group;
 				p.icon = icon;
 				p._AnimationPage = animation;
+				p.row = rows;
+				p.column = columns;
 				p.Useparameter = dots;
 				if (group == "CountrySide") page = p;
 			}
@@ -217,6 +224,18 @@ public class LevelTests : GameTest
 
 		buttons[1].LoadLevel();
 		Assert.Equal("CountrySide_2", LevelManager_Data.LevelManager_SceneNameToLoad);
+	}
+
+	[Theory]
+	[InlineData(1, 5, 0f)]
+	[InlineData(3, 2, 187.5f)]
+	public void EveryPageStartsAtItsTopRow(int rows, int columns, float top)
+	{
+		LevelManagerScene(rows: rows, columns: columns);
+		Group(1).ModeSelectedGroups();
+		Frames(1);
+		Assert.Equal(3, page.Page.Count);
+		Assert.All(page.Page, p => Assert.Equal(top, p.GetChild(0).localPosition.y));
 	}
 
 	[Fact]
@@ -322,7 +341,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void TheLastLevelOfAGroupUnlocksNothingAndCountsNoStars()
+	public void TheLastLevelOfAGroupUnlocksNothingAndCountsItsStars()
 	{
 		LevelManager_Data.LevelManager_LevelNameToLoad = "CountrySide_13";
 		Assert.False(LevelManager_Functions.IsNextLevel());
@@ -331,12 +350,12 @@ public class LevelTests : GameTest
 		Assert.False(PlayerPrefs.HasKey("Unlocked_0_14"));
 		PlayerPrefs.SetInt("Unlocked_0_1", 3);
 		PlayerPrefs.SetInt("Unlocked_1_12", 2);
-		Assert.Equal(5, LevelManager_Functions.GetEarnedStars());
+		Assert.Equal(8, LevelManager_Functions.GetEarnedStars());
 
 		Text label = Obj("Stars", null, typeof(Text)).GetComponent<Text>();
 		label.gameObject.AddComponent<StartCounter>().StarText = label;
 		Frames(1);
-		Assert.Equal("5", label.text);
+		Assert.Equal("8", label.text);
 	}
 
 	[Fact]
@@ -375,12 +394,12 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void UnlockingAGroupsLevelsLeavesItsLastLevel()
+	public void UnlockingAGroupsLevelsUnlocksThemAll()
 	{
 		LevelManager_Functions functions = Obj("Functions", null, typeof(LevelManager_Functions)).GetComponent<LevelManager_Functions>();
 		functions.UnlockGroupLevels_NonStatic("UrbanArea");
 		Assert.True(PlayerPrefs.HasKey("Unlocked_1_12"));
-		Assert.False(PlayerPrefs.HasKey("Unlocked_1_13"));
+		Assert.True(PlayerPrefs.HasKey("Unlocked_1_13"));
 		Assert.False(PlayerPrefs.HasKey("Unlocked_0_1"));
 		functions.UnlockGroup_NonStatic("UrbanArea");
 		Assert.True(PlayerPrefs.HasKey("Unlocked_1"));
