@@ -374,6 +374,7 @@ public class TrafficTests : GameTest
 		spawn.maxclone = 6;
 		spawn.timeAddClone = 2;
 		for (int i = 0; i < 300 && spawn.clone < 6; i++) Frames(1);
+		Assert.Equal(6, spawn.clone);
 		GameObject crashed = spawn.Clone[2];
 		crashed.GetComponent<AITraficCarController>().Alarm = true;
 		crashed.transform.position = new Vector3(0, 0, 1000);
