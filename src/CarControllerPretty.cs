@@ -842,7 +842,7 @@ public class CarControllerPretty : MonoBehaviour {
 	//Apply Steering to Set Wheel Colliders
 	public void ApplySteering(WheelCollider wc, float steering)
     {
-        wc.steerAngle = Mathf.Clamp(m_SteerAngle * steering, -m_SteerAngle, m_SteerAngle);
+        wc.steerAngle = Mathf.Clamp(steering, -m_MaximumSteerAngle, m_MaximumSteerAngle);
     }
 	
 	//Applying Motor Torques with AWD, RWD or FWD
