@@ -290,9 +290,8 @@ public class RandomSpawn : MonoBehaviour {
 		if (timer >= timeAddClone+2  && randomPick < num) 
 		{
 			timer = 0 ;
-			// Used as the ray length, measured as in RandomCircleSpawn.
+			// Used as the ray length, measured as in RandomCircleSpawn, and for the far-clip band.
 			float Distance = Vector3.Distance (Camera.position, location.transform.position);
-			float Distance1 = Vector3.Distance (Camera.position, location.transform.position);
 			if (!location.GetComponent<TrigerCheck>().TrigerActivate) 
 			{
 				RaycastHit hitAI;
@@ -303,7 +302,7 @@ public class RandomSpawn : MonoBehaviour {
 					Spawn ();
 				}
 				
-				else if(Distance1 > CameraClipfar*0.8f && Distance1 < CameraClipfar*0.9)
+				else if(Distance > CameraClipfar*0.8f && Distance < CameraClipfar*0.9)
 				{
 					
 					Spawn ();

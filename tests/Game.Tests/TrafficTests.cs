@@ -72,6 +72,23 @@ public class TrafficTests : GameTest
 		return b;
 	}
 
+	/// <summary>A spawner of pooled cars over three spawn points behind a building.</summary>
+	static RandomSpawn ThreeSpawnPoints(int maxclone)
+	{
+		Obj("Camera", null, typeof(Camera)).tag = "Camera";
+		Obj("Cars", null, typeof(AICarContainer)).GetComponent<AICarContainer>().UteEmptyContainer = new[] { AICar(prefab: true) };
+		Transform road = Waypoint("Road", new Vector3(0, 0, 200));
+		Transform[] points = Enumerable.Range(0, 3).Select(i => Waypoint("Spawn " + i, new Vector3(i * 5 - 5, 0, 40), road)).ToArray();
+		foreach (Transform p in points) { p.tag = "SpawnWaypoint"; p.gameObject.AddComponent<BoxCollider>().enabled = false; p.gameObject.AddComponent<TrigerCheck>().enabled = false; }
+		Block("Buildings", new Vector3(0, 0, 10)).GetComponent<BoxCollider>().size = new Vector3(40, 10, 1);
+		GameObject spawner = Obj("Spawner", null, typeof(AIRandomTraficWaypointsContainer));
+		spawner.GetComponent<AIRandomTraficWaypointsContainer>().waypoints = points.ToList();
+		RandomSpawn spawn = spawner.AddComponent<RandomSpawn>();
+		spawn.UteEmpty = true;
+		spawn.maxclone = maxclone;
+		return spawn;
+	}
+
 	static AITraficCarController Drive(GameObject car, Transform target)
 	{
 		car.GetComponent<AIRandomNavigation>().waypointsCont = target;
@@ -317,17 +334,7 @@ public class TrafficTests : GameTest
 	[Fact]
 	public void ThePoolStartsSwitchedOffAndNeverPassesItsCap()
 	{
-		Obj("Camera", null, typeof(Camera)).tag = "Camera";
-		Obj("Cars", null, typeof(AICarContainer)).GetComponent<AICarContainer>().UteEmptyContainer = new[] { AICar(prefab: true) };
-		Transform road = Waypoint("Road", new Vector3(0, 0, 200));
-		Transform[] points = Enumerable.Range(0, 3).Select(i => Waypoint("Spawn " + i, new Vector3(i * 5 - 5, 0, 40), road)).ToArray();
-		foreach (Transform p in points) { p.tag = "SpawnWaypoint"; p.gameObject.AddComponent<BoxCollider>().enabled = false; p.gameObject.AddComponent<TrigerCheck>().enabled = false; }
-		Block("Buildings", new Vector3(0, 0, 10)).GetComponent<BoxCollider>().size = new Vector3(40, 10, 1);
-		GameObject spawner = Obj("Spawner", null, typeof(AIRandomTraficWaypointsContainer));
-		spawner.GetComponent<AIRandomTraficWaypointsContainer>().waypoints = points.ToList();
-		RandomSpawn spawn = spawner.AddComponent<RandomSpawn>();
-		spawn.UteEmpty = true;
-		spawn.maxclone = 2;
+		RandomSpawn spawn = ThreeSpawnPoints(2);
 		Frames(1);
 		Assert.All(spawn.Clone, c => Assert.False(c.activeSelf));
 		Frames(300);
@@ -361,17 +368,7 @@ public class TrafficTests : GameTest
 	[Fact]
 	public void ASpawnWhileEveryPooledCarIsOutMovesNoCar()
 	{
-		Obj("Camera", null, typeof(Camera)).tag = "Camera";
-		Obj("Cars", null, typeof(AICarContainer)).GetComponent<AICarContainer>().UteEmptyContainer = new[] { AICar(prefab: true) };
-		Transform road = Waypoint("Road", new Vector3(0, 0, 200));
-		Transform[] points = Enumerable.Range(0, 3).Select(i => Waypoint("Spawn " + i, new Vector3(i * 5 - 5, 0, 40), road)).ToArray();
-		foreach (Transform p in points) { p.tag = "SpawnWaypoint"; p.gameObject.AddComponent<BoxCollider>().enabled = false; p.gameObject.AddComponent<TrigerCheck>().enabled = false; }
-		Block("Buildings", new Vector3(0, 0, 10)).GetComponent<BoxCollider>().size = new Vector3(40, 10, 1);
-		GameObject spawner = Obj("Spawner", null, typeof(AIRandomTraficWaypointsContainer));
-		spawner.GetComponent<AIRandomTraficWaypointsContainer>().waypoints = points.ToList();
-		RandomSpawn spawn = spawner.AddComponent<RandomSpawn>();
-		spawn.UteEmpty = true;
-		spawn.maxclone = 6;
+		RandomSpawn spawn = ThreeSpawnPoints(6);
 		spawn.timeAddClone = 2;
 		for (int i = 0; i < 300 && spawn.clone < 6; i++) Frames(1);
 		Assert.Equal(6, spawn.clone);
