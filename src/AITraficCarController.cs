@@ -12,11 +12,7 @@ public class AITraficCarController : MonoBehaviour
 		this.carControllerPretty = base.GetComponent<CarControllerPretty>();
 		this.rigid = base.GetComponent<Rigidbody>();
 		this.rigidTransform = base.GetComponent<Transform>();
-		this.obstacleLayers = LayerMask.GetMask(new string[]
-		{
-			"Default",
-			"STOP"
-		});
+		this.obstacleLayers = LayerMask.GetMask("Default", "STOP");
 		// If both navigators are enabled, random navigation is picked first and disables the
 		// circle one, so the circle branch below then sees it disabled and is skipped.
 		if (base.GetComponent<AIRandomNavigation>() != null && base.GetComponent<AIRandomNavigation>().enabled)
@@ -229,7 +225,7 @@ public class AITraficCarController : MonoBehaviour
 		{
 			this.resetTime = 0;
 		}
-		if ((float)this.resetTime >= this.MoveRearTime && !this.StopCar && !this.RearTriger.TrigerActivate)
+		if (this.resetTime >= this.MoveRearTime && !this.StopCar && !this.RearTriger.TrigerActivate)
 		{
 			this.MoveForvard = false;
 			this.MoveBrake = false;
@@ -238,7 +234,7 @@ public class AITraficCarController : MonoBehaviour
 		// Each ended reverse gives waypoints less weight (0.5 falls by 0.1 and is reset to 0.25
 		// once it reaches 0.2 or less) and makes the car-avoidance gain stronger (0.6 rises by 0.2
 		// up to 1), so repeated stalls steer harder around cars.
-		if ((float)this.resetTime >= this.MoveBrakeTime || this.StopCar || this.RearTriger.TrigerActivate)
+		if (this.resetTime >= this.MoveBrakeTime || this.StopCar || this.RearTriger.TrigerActivate)
 		{
 			if (!this.MoveForvard)
 			{
@@ -295,23 +291,23 @@ public class AITraficCarController : MonoBehaviour
 	{
 		if (!this.MoveBrake)
 		{
-			Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(25f, this.fwdUP) * this.fwd * (float)this.wideRayLength, Color.white);
-			Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-25f, this.fwdUP) * this.fwd * (float)this.wideRayLength, Color.white);
-			if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(25f, this.fwdUP) * this.fwd, out this.hit, (float)this.wideRayLength, this.obstacleLayers))
+			Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(25f, this.fwdUP) * this.fwd * this.wideRayLength, Color.white);
+			Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-25f, this.fwdUP) * this.fwd * this.wideRayLength, Color.white);
+			if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(25f, this.fwdUP) * this.fwd, out this.hit, this.wideRayLength, this.obstacleLayers))
 			{
 				if (this.hit.collider.tag == "Car_bot")
 				{
-					Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(25f, this.fwdUP) * this.fwd * (float)this.wideRayLength, Color.blue);
+					Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(25f, this.fwdUP) * this.fwd * this.wideRayLength, Color.blue);
 					// The offset grows as the hit gets nearer: it is full at distance 0 and zero
 					// at full ray length. A right-side hit steers left.
-					this.newinputSteer1 = Mathf.Lerp(-0.7f * this.newinputSteerCar_bot, 0f, this.hit.distance / (float)this.wideRayLength);
+					this.newinputSteer1 = Mathf.Lerp(-0.7f * this.newinputSteerCar_bot, 0f, this.hit.distance / this.wideRayLength);
 					this.wideTurn = true;
 					this.SideRayActive = true;
 				}
 				else if (this.hit.collider.tag != "StopCollider")
 				{
-					Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(25f, this.fwdUP) * this.fwd * (float)this.wideRayLength, Color.red);
-					this.newinputSteer1 = Mathf.Lerp(-0.7f, 0f, this.hit.distance / (float)this.wideRayLength);
+					Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(25f, this.fwdUP) * this.fwd * this.wideRayLength, Color.red);
+					this.newinputSteer1 = Mathf.Lerp(-0.7f, 0f, this.hit.distance / this.wideRayLength);
 					this.wideTurn = true;
 					this.SideRayActive = true;
 				}
@@ -321,19 +317,19 @@ public class AITraficCarController : MonoBehaviour
 				this.newinputSteer1 = 0f;
 				this.wideTurn = false;
 			}
-			if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(-25f, this.fwdUP) * this.fwd, out this.hit, (float)this.wideRayLength, this.obstacleLayers))
+			if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(-25f, this.fwdUP) * this.fwd, out this.hit, this.wideRayLength, this.obstacleLayers))
 			{
 				if (this.hit.collider.tag == "Car_bot")
 				{
-					Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-25f, this.fwdUP) * this.fwd * (float)this.wideRayLength, Color.blue);
-					this.newinputSteer4 = Mathf.Lerp(0.7f * this.newinputSteerCar_bot, 0f, this.hit.distance / (float)this.wideRayLength);
+					Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-25f, this.fwdUP) * this.fwd * this.wideRayLength, Color.blue);
+					this.newinputSteer4 = Mathf.Lerp(0.7f * this.newinputSteerCar_bot, 0f, this.hit.distance / this.wideRayLength);
 					this.wideTurn1 = true;
 					this.SideRayActive = true;
 				}
 				else if (this.hit.collider.tag != "StopCollider")
 				{
-					Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-25f, this.fwdUP) * this.fwd * (float)this.wideRayLength, Color.red);
-					this.newinputSteer4 = Mathf.Lerp(0.7f, 0f, this.hit.distance / (float)this.wideRayLength);
+					Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-25f, this.fwdUP) * this.fwd * this.wideRayLength, Color.red);
+					this.newinputSteer4 = Mathf.Lerp(0.7f, 0f, this.hit.distance / this.wideRayLength);
 					this.wideTurn1 = true;
 					this.SideRayActive = true;
 				}
@@ -356,23 +352,23 @@ public class AITraficCarController : MonoBehaviour
 			}
 			if (this.SideRayActive && this.SideRayTime != 0)
 			{
-				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(70f, this.fwdUP) * this.fwd * (float)this.sideRayLength, Color.white);
-				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-70f, this.fwdUP) * this.fwd * (float)this.sideRayLength, Color.white);
+				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(70f, this.fwdUP) * this.fwd * this.sideRayLength, Color.white);
+				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-70f, this.fwdUP) * this.fwd * this.sideRayLength, Color.white);
 				// The direction is already scaled, but Raycast normalises it, so only the
 				// maxDistance argument sets the range. Hits on the car's own hierarchy are
 				// ignored.
-				if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(70f, this.fwdUP) * this.fwd * (float)this.sideRayLength, out this.hit, (float)this.sideRayLength, this.obstacleLayers) && this.hit.transform.root != base.transform)
+				if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(70f, this.fwdUP) * this.fwd * this.sideRayLength, out this.hit, this.sideRayLength, this.obstacleLayers) && this.hit.transform.root != base.transform)
 				{
 					if (this.hit.collider.tag == "Car_bot")
 					{
-						Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(70f, this.fwdUP) * this.fwd * (float)this.sideRayLength, Color.blue);
-						this.newinputSteer5 = Mathf.Lerp(-1f * this.newinputSteerCar_bot, 0f, this.hit.distance / (float)this.sideRayLength);
+						Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(70f, this.fwdUP) * this.fwd * this.sideRayLength, Color.blue);
+						this.newinputSteer5 = Mathf.Lerp(-1f * this.newinputSteerCar_bot, 0f, this.hit.distance / this.sideRayLength);
 						this.sideTurn = true;
 					}
 					else if (this.hit.collider.tag != "StopCollider")
 					{
-						Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(70f, this.fwdUP) * this.fwd * (float)this.sideRayLength, Color.red);
-						this.newinputSteer5 = Mathf.Lerp(-1f, 0f, this.hit.distance / (float)this.sideRayLength);
+						Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(70f, this.fwdUP) * this.fwd * this.sideRayLength, Color.red);
+						this.newinputSteer5 = Mathf.Lerp(-1f, 0f, this.hit.distance / this.sideRayLength);
 						this.sideTurn = true;
 					}
 				}
@@ -381,17 +377,17 @@ public class AITraficCarController : MonoBehaviour
 					this.newinputSteer5 = 0f;
 					this.sideTurn = false;
 				}
-				if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(-70f, this.fwdUP) * this.fwd * (float)this.sideRayLength, out this.hit, (float)this.sideRayLength, this.obstacleLayers) && this.hit.transform.root != base.transform)
+				if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(-70f, this.fwdUP) * this.fwd * this.sideRayLength, out this.hit, this.sideRayLength, this.obstacleLayers) && this.hit.transform.root != base.transform)
 				{
 					if (this.hit.collider.tag == "Car_bot")
 					{
-						this.newinputSteer6 = Mathf.Lerp(1f * this.newinputSteerCar_bot, 0f, this.hit.distance / (float)this.sideRayLength);
+						this.newinputSteer6 = Mathf.Lerp(1f * this.newinputSteerCar_bot, 0f, this.hit.distance / this.sideRayLength);
 						this.sideTurn1 = true;
 					}
 					else if (this.hit.collider.tag != "StopCollider")
 					{
-						Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-70f, this.fwdUP) * this.fwd * (float)this.sideRayLength, Color.red);
-						this.newinputSteer6 = Mathf.Lerp(1f, 0f, this.hit.distance / (float)this.sideRayLength);
+						Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-70f, this.fwdUP) * this.fwd * this.sideRayLength, Color.red);
+						this.newinputSteer6 = Mathf.Lerp(1f, 0f, this.hit.distance / this.sideRayLength);
 						this.sideTurn1 = true;
 					}
 				}
@@ -409,9 +405,9 @@ public class AITraficCarController : MonoBehaviour
 				this.sideTurn1 = false;
 			}
 		}
-		Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd * (float)this.tightRayLength, Color.white);
-		Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-12f, this.fwdUP) * this.fwd * (float)this.tightRayLength, Color.white);
-		if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd, out this.hit, (float)this.tightRayLength, this.obstacleLayers))
+		Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd * this.tightRayLength, Color.white);
+		Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-12f, this.fwdUP) * this.fwd * this.tightRayLength, Color.white);
+		if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd, out this.hit, this.tightRayLength, this.obstacleLayers))
 		{
 			if (this.hit.collider.tag == "StopCollider")
 			{
@@ -422,8 +418,8 @@ public class AITraficCarController : MonoBehaviour
 			}
 			else if (this.hit.collider.tag == "Car_bot" || this.hit.collider.tag == "StopCollider")
 			{
-				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd * (float)this.tightRayLength, Color.blue);
-				this.newinputSteer3 = Mathf.Lerp(-1f * this.newinputSteerCar_bot, 0f, this.hit.distance / (float)this.tightRayLength);
+				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd * this.tightRayLength, Color.blue);
+				this.newinputSteer3 = Mathf.Lerp(-1f * this.newinputSteerCar_bot, 0f, this.hit.distance / this.tightRayLength);
 				this.tightTurn = true;
 				this.SideRayActive = true;
 				this.StopAI(this.hit, this.StopDistMilt);
@@ -431,17 +427,17 @@ public class AITraficCarController : MonoBehaviour
 			}
 			else if (this.hit.collider.tag == "Player")
 			{
-				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd * (float)this.tightRayLength, Color.grey);
+				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd * this.tightRayLength, Color.grey);
 				this.StopAI(this.hit, this.StopDistMilt * 0.8f);
 				this.RaycasForStop = true;
-				this.newinputSteer3 = Mathf.Lerp(-1f, 0f, this.hit.distance / (float)this.tightRayLength);
+				this.newinputSteer3 = Mathf.Lerp(-1f, 0f, this.hit.distance / this.tightRayLength);
 				this.tightTurn = true;
 				this.SideRayActive = true;
 			}
 			else
 			{
-				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd * (float)this.tightRayLength, Color.red);
-				this.newinputSteer3 = Mathf.Lerp(-1f, 0f, this.hit.distance / (float)this.tightRayLength);
+				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(7f, this.fwdUP) * this.fwd * this.tightRayLength, Color.red);
+				this.newinputSteer3 = Mathf.Lerp(-1f, 0f, this.hit.distance / this.tightRayLength);
 				this.tightTurn = true;
 				// Static obstacles steer the car but do not count as a stop reason, so braking can
 				// still time out.
@@ -455,19 +451,19 @@ public class AITraficCarController : MonoBehaviour
 			this.newinputSteer3 = 0f;
 			this.tightTurn = false;
 		}
-		if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(-12f, this.fwdUP) * this.fwd, out this.hit, (float)this.tightRayLength, this.obstacleLayers))
+		if (Physics.Raycast(this.pivotPos, Quaternion.AngleAxis(-12f, this.fwdUP) * this.fwd, out this.hit, this.tightRayLength, this.obstacleLayers))
 		{
 			if (this.hit.collider.tag == "Car_bot")
 			{
-				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-12f, this.fwdUP) * this.fwd * (float)this.tightRayLength, Color.grey);
-				this.newinputSteer2 = Mathf.Lerp(1f * this.newinputSteerCar_bot, 0f, this.hit.distance / (float)this.tightRayLength);
+				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-12f, this.fwdUP) * this.fwd * this.tightRayLength, Color.grey);
+				this.newinputSteer2 = Mathf.Lerp(1f * this.newinputSteerCar_bot, 0f, this.hit.distance / this.tightRayLength);
 				this.tightTurn1 = true;
 				this.SideRayActive = true;
 			}
 			else if (this.hit.collider.tag != "StopCollider")
 			{
-				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-12f, this.fwdUP) * this.fwd * (float)this.tightRayLength, Color.red);
-				this.newinputSteer2 = Mathf.Lerp(1f, 0f, this.hit.distance / (float)this.tightRayLength);
+				Debug.DrawRay(this.pivotPos, Quaternion.AngleAxis(-12f, this.fwdUP) * this.fwd * this.tightRayLength, Color.red);
+				this.newinputSteer2 = Mathf.Lerp(1f, 0f, this.hit.distance / this.tightRayLength);
 				this.tightTurn1 = true;
 				this.SideRayActive = true;
 			}
@@ -531,7 +527,7 @@ public class AITraficCarController : MonoBehaviour
 		}
 		if (!this.inBrakeZone && this.MoveForvard)
 		{
-			if ((float)this.carControllerPretty.speed >= this.maximumSpeed)
+			if (this.carControllerPretty.speed >= this.maximumSpeed)
 			{
 				this.brakeInput = Mathf.Lerp(0f, 0.25f, Mathf.Abs(this.steerInput));
 			}
@@ -544,7 +540,7 @@ public class AITraficCarController : MonoBehaviour
 		{
 			// When the zone limit is 0 and the car is stopped, 0/0 gives NaN. Otherwise the brake
 			// ramps up with overspeed: at limit 17.6 and speed 22 it is 0.25.
-			this.brakeInput = Mathf.Lerp(0f, 1f, ((float)this.carControllerPretty.speed - this.maximumSpeedInBrakeZone) / this.maximumSpeedInBrakeZone);
+			this.brakeInput = Mathf.Lerp(0f, 1f, (this.carControllerPretty.speed - this.maximumSpeedInBrakeZone) / this.maximumSpeedInBrakeZone);
 		}
 		if (!this.inBrakeZone)
 		{
@@ -573,7 +569,7 @@ public class AITraficCarController : MonoBehaviour
 			{
 				// Throttle stays at 1 until speed reaches 90% of maximumSpeed and falls to 0 at
 				// maximumSpeed.
-				this.motorInput *= Mathf.Clamp01(Mathf.Lerp(10f, 0f, (float)this.carControllerPretty.speed / this.maximumSpeed));
+				this.motorInput *= Mathf.Clamp01(Mathf.Lerp(10f, 0f, this.carControllerPretty.speed / this.maximumSpeed));
 			}
 			// Once the car moves freely above 10, the values tuned after stalls go back to their
 			// defaults.
@@ -586,7 +582,7 @@ public class AITraficCarController : MonoBehaviour
 		}
 		else if (!this.carControllerPretty.changingGear && this.MoveForvard)
 		{
-			this.motorInput = Mathf.Lerp(1f, 0f, (float)this.carControllerPretty.speed / this.maximumSpeedInBrakeZone);
+			this.motorInput = Mathf.Lerp(1f, 0f, this.carControllerPretty.speed / this.maximumSpeedInBrakeZone);
 		}
 		else
 		{

@@ -4,10 +4,7 @@ public class AI_EnablerCar : MonoBehaviour
 {
 	private void Awake()
 	{
-		this.Layermask = LayerMask.GetMask(new string[]
-		{
-			"Default"
-		});
+		this.Layermask = LayerMask.GetMask("Default");
 		// This overwrites the mask with 0, so only objects on layer 0 tagged Car_bot are matched
 		// below.
 		this.Layermask = 0;
