@@ -175,7 +175,7 @@ public class CarControllerPretty : MonoBehaviour {
 	/// </summary>
 	public float maxDistanceEnableSource = 40f;  //An extra module. If distance between player camera and AI vehicle more than defined, Audio Source getting disabled. Sounds not heard when too far away.
     private GameObject allAudioSources;
-	private Transform Camera;
+	private Transform PlayerCar;
     private Transform m_RigTransform;
 	private bool m_StartedSound;
 	private bool braketorque;
@@ -218,7 +218,7 @@ public class CarControllerPretty : MonoBehaviour {
 		
 		// FindGameObjectWithTag returns null when nothing has the "Car" tag, and .transform then
 		// throws. All sound distances are measured to this object.
-		Camera = GameObject.FindGameObjectWithTag("Car").transform;
+		PlayerCar = GameObject.FindGameObjectWithTag("Car").transform;
 		// Assumes at least four wheel meshes; extra rear wheels are handled separately.
 		for (int i = 0; i < 4; i++)
 		{
@@ -255,7 +255,7 @@ public class CarControllerPretty : MonoBehaviour {
 		defSteerAngle = m_MaximumSteerAngle;
 
         //Check conditions for sounds
-        float dist = Vector3.Distance(Camera.position, m_RigTransform.position);
+        float dist = Vector3.Distance(PlayerCar.position, m_RigTransform.position);
 
         //Set initialize sounds.
         if (!m_StartedSound && dist < maxDistanceEnableSource)
@@ -285,10 +285,10 @@ public class CarControllerPretty : MonoBehaviour {
 		if (deformableMeshFilters.Length == 0)
         {
 
-			MeshFilter[] DaemangableMeshFilters = GetComponentsInChildren<MeshFilter>();
+			MeshFilter[] damageableMeshFilters = GetComponentsInChildren<MeshFilter>();
 			List<MeshFilter> bufferMesh = new List<MeshFilter>();
 
-			foreach (MeshFilter MF in DaemangableMeshFilters)
+			foreach (MeshFilter MF in damageableMeshFilters)
             {
 				if (MF.gameObject != m_WheelMeshes[0].gameObject && MF.gameObject != m_WheelMeshes[1].gameObject && MF.gameObject != m_WheelMeshes[2].gameObject && MF.gameObject != m_WheelMeshes[3].gameObject)
                 {
@@ -611,7 +611,7 @@ public class CarControllerPretty : MonoBehaviour {
         {
 			
 			//Check conditions for sounds
-			float dist = Vector3.Distance (Camera.position, m_RigTransform.position);
+			float dist = Vector3.Distance (PlayerCar.position, m_RigTransform.position);
 			
 			if (m_StartedSound && dist > maxDistanceEnableSource)
 				StopSound();

@@ -2,14 +2,11 @@ using UnityEngine;
 
 
 	/// <summary>
-	/// Random waypoints.
+	/// Chooses the route a car takes next: to parking, away from it, or staying here.
 	/// </summary>
 	public class RandomFinishWaypoint : MonoBehaviour {
 		
 	
-		/// <summary>
-		/// Chooses the route a car takes next: to parking, away from it, or staying here.
-		/// </summary>
 		public Transform thisTransform;
 		public Transform wayParking;
 		public Transform NoParking;

@@ -46,7 +46,7 @@ public class RandomSpawn : MonoBehaviour {
 	public static int GlobalAiWorkTimer = 0;
 	public int distanceAddCloneStart ;
 
-	private Transform Camera;
+	private Transform PlayerCar;
 	private float CameraClipfar;
 	public bool distance = false;
 
@@ -58,7 +58,7 @@ public class RandomSpawn : MonoBehaviour {
 	int MaxGroups= 2; 
 
 	private int CloneTimeAdd;
-	private int num;
+	private int locationCount;
 	private int numberClone;
 
 	public GameObject[]	Clone ; 
@@ -72,11 +72,10 @@ public class RandomSpawn : MonoBehaviour {
 
 	void Start () {
 
-		Camera = GameObject.FindGameObjectWithTag ("Camera").transform;
-		CameraClipfar = Camera.GetComponent<UnityEngine.Camera> ().farClipPlane;
-		// Distance checks are measured from the object tagged "Car"; only the far clip plane is
-		// read from the camera.
-		Camera = GameObject.FindGameObjectWithTag ("Car").transform;
+		CameraClipfar = GameObject.FindGameObjectWithTag ("Camera").GetComponent<Camera> ().farClipPlane;
+		// Distance checks are measured from the player's truck, the object tagged "Car"; only the
+		// far clip plane is read from the camera.
+		PlayerCar = GameObject.FindGameObjectWithTag ("Car").transform;
 		layerMaskAI = LayerMask.GetMask("Default");
 
 		AiGroupNum = 0;
@@ -186,11 +185,11 @@ public class RandomSpawn : MonoBehaviour {
 
 	void FixedUpdate () {
          
-        if (Camera == null) { 
+        if (PlayerCar == null) { 
 			
 			// A lost reference object is looked up again; Start is re-run only if the pool was
 			// never built, which rebuilds the prefab list and pool.
-			Camera = GameObject.FindGameObjectWithTag ("Car").transform;
+			PlayerCar = GameObject.FindGameObjectWithTag ("Car").transform;
 		}
 		
 		
@@ -205,23 +204,23 @@ public class RandomSpawn : MonoBehaviour {
 		// the previous pass's results, so it lags one refresh.
 		if(CloneTimeAdd == 10)
 		{
-			num = 0 ;
+			locationCount = 0 ;
 			for (int i = 0; i < CloneLocationNull.Length; i++)
 			{
 				CloneLocation[i] = null;
 				if(CloneLocationNull[i] != null)
 				{
-					CloneLocation[num] = CloneLocationNull[i];
+					CloneLocation[locationCount] = CloneLocationNull[i];
 					
-					Debug.DrawLine(Camera.position, CloneLocation[num].transform.position);
+					Debug.DrawLine(PlayerCar.position, CloneLocation[locationCount].transform.position);
 					
-					num++;
+					locationCount++;
 				}
 			}
 			
 			for(int i = 0; i < CloneLocationNull.Length; i++)
 			{
-				float Distance = Vector3.Distance (Camera.position, SpawnWaypointCount[i].transform.position);
+				float Distance = Vector3.Distance (PlayerCar.position, SpawnWaypointCount[i].transform.position);
 				if(Distance <  distanceAddClone && Distance > MinDistance )
 				{
 					
@@ -237,15 +236,15 @@ public class RandomSpawn : MonoBehaviour {
 			
 			// Many candidates shrink the spawn and destroy radii, e.g. far clip 1000 gives 500
 			// spawn and 60% destroy; few candidates widen them.
-			if( num > 40)  
+			if( locationCount > 40)  
 			{
 				distanceAddClone = (int)(CameraClipfar *0.5f); 
 				distanceDestroy = (int)(distanceDestroyStart *0.6f);
 			}
-			else if( num < 15) 
+			else if( locationCount < 15) 
 			{
 				distanceAddClone = (int)(CameraClipfar *0.9f); 
-				distanceDestroy = (int)(distanceDestroyStart);
+				distanceDestroy = distanceDestroyStart;
 				
 			}
 			
@@ -255,17 +254,17 @@ public class RandomSpawn : MonoBehaviour {
 		
 		
 		
-		if (!spawning && clone !=maxclone && num !=0) 
+		if (!spawning && clone !=maxclone && locationCount !=0) 
 		{
 			timer ++ ;
-			randomPick = UnityEngine.Random.Range(0, num);
+			randomPick = UnityEngine.Random.Range(0, locationCount);
 		}
 		
 		if (timer == timeAddClone)
 		{
 			if (location == CloneLocation[randomPick])
 			{
-				randomPick = UnityEngine.Random.Range(0, num);
+				randomPick = UnityEngine.Random.Range(0, locationCount);
 			}
 			
 			if (CloneLocation[randomPick] != null)
@@ -287,15 +286,15 @@ public class RandomSpawn : MonoBehaviour {
 		}
 		
 		//distanceCollider
-		if (timer >= timeAddClone+2  && randomPick < num) 
+		if (timer >= timeAddClone+2  && randomPick < locationCount) 
 		{
 			timer = 0 ;
 			// Used as the ray length, measured as in RandomCircleSpawn, and for the far-clip band.
-			float Distance = Vector3.Distance (Camera.position, location.transform.position);
+			float Distance = Vector3.Distance (PlayerCar.position, location.transform.position);
 			if (!location.GetComponent<TrigerCheck>().TrigerActivate) 
 			{
 				RaycastHit hitAI;
-				if (Physics.Raycast (Camera.position, location.transform.position - Camera.position , out hitAI, Distance , layerMaskAI)
+				if (Physics.Raycast (PlayerCar.position, location.transform.position - PlayerCar.position , out hitAI, Distance , layerMaskAI)
 					&& hitAI.collider.tag == "Buildings")
 				{
 					
@@ -341,7 +340,7 @@ public class RandomSpawn : MonoBehaviour {
 			{
 				
 				
-				float Distance = Vector3.Distance (Camera.position, Clone[iClone].transform.position) ;
+				float Distance = Vector3.Distance (PlayerCar.position, Clone[iClone].transform.position) ;
 				
 				if(Distance > distanceDestroy ) 
 				{
