@@ -43,8 +43,7 @@ public void CallCargoBoxCounterAwake () {
 /// Acts on the first CargoBoxCounter found; none in the scene causes a null reference.
 /// </summary>
 public static void Call (){
-CargoBoxCounter playerScript = FindObjectOfType(typeof(CargoBoxCounter)) as CargoBoxCounter;
-playerScript.CallCargoBoxCounterAwake();
+FindObjectOfType<CargoBoxCounter>().CallCargoBoxCounterAwake();
 }
 
 void Update () {

@@ -9,7 +9,7 @@ private float RoundCargoText;
 	// Update is called once per frame
 	void Update () {
 	    // Rounds to a whole percent, e.g. 66.7 shows as 67%.
-	    RoundCargoText=(int)Mathf.Round(GameSystem.TrigerCountPercentage);
+	    RoundCargoText=Mathf.Round(GameSystem.TrigerCountPercentage);
 	    CargoText.text=RoundCargoText.ToString()+"%";
 	}
 }

@@ -54,7 +54,7 @@ public class MoveMobileCarControl : MonoBehaviour {
 
 			// Decays by 0.025 every frame, so a held button climbs 0.075 per frame net: about 14
 			// frames from 0 to 1.
-			if (Throttle < -0) {
+			if (Throttle < 0) {
 				Throttle += 0.025f;
 			} else if (Throttle > 0) {
 				Throttle -= 0.025f;
@@ -63,7 +63,7 @@ public class MoveMobileCarControl : MonoBehaviour {
 			}
 
 
-			if (Brake < -0) {
+			if (Brake < 0) {
 				Brake += 0.025f;
 			} else if (Brake > 0) {
 				Brake -= 0.025f;

@@ -24,7 +24,7 @@ public class POV : MonoBehaviour {
     /// </summary>
     void FixedUpdate()
     {
-        //Call PovVoid to Fix Camera Orientation at Reverse Gear
+        //Call SetPoVOrientation to Fix Camera Orientation at Reverse Gear
         SetPoVOrientation();
     }
 

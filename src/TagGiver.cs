@@ -19,7 +19,7 @@ public class TagGiver : MonoBehaviour {
         //Set Tag for Childe-Objects
         for (int i = 0; i < Objects.Length; ++i)
         {
-            Objects[i].GetComponent<Transform>().transform.tag = Tag;
+            Objects[i].tag = Tag;
         }
 
     }
