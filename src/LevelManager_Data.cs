@@ -1,13 +1,13 @@
 using UnityEngine;
 
+/// <summary>
+/// Shared static state across scenes; the loading scene reads LevelManager_SceneNameToLoad to know
+/// what to load next.
+/// </summary>
 public class LevelManager_Data : MonoBehaviour
 {
 	//Page
 	public static int LevelManager_Page;
-	/// <summary>
-	/// Shared static state across scenes; the loading scene reads LevelManager_SceneNameToLoad to
-	/// know what to load next.
-	/// </summary>
 	public static int LevelManager_MaxPages;
 	public static int LevelManager_SpeedPageSpeed;
 	public static bool LevelManager_OverMoveBool;

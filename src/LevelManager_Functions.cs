@@ -96,10 +96,9 @@ public class LevelManager_Functions : MonoBehaviour
 	{
 		_LevelManager_LevelsContainer = LevelManager_LevelsContainerFind(_LevelManager_LevelsContainer);
 		
-		string NameGruop = GroupName;
 		for (int n = 0; n < _LevelManager_LevelsContainer.Groups.Count; n++)
 		{
-			if (_LevelManager_LevelsContainer.Groups[n].GroupName == NameGruop)
+			if (_LevelManager_LevelsContainer.Groups[n].GroupName == GroupName)
 			{
 				GroupNum = n;
 			}
@@ -317,13 +316,13 @@ public class LevelManager_Functions : MonoBehaviour
 	{  
 		int LevelToLoad = 0;
 		LevelToLoad = LevelManager_Functions.FindLevelNum(LevelToLoad);
-		int GroupNumUnlockNetLevel = FindGroupNum(LevelToLoad);
+		int GroupNumUnlockNextLevel = FindGroupNum(LevelToLoad);
 		_LevelManager_LevelsContainer = LevelManager_LevelsContainerFind(_LevelManager_LevelsContainer);
 		
-		if (IsNextLevel() == true && PlayerPrefs.HasKey (GetLevelNameForSave(GroupNumUnlockNetLevel, LevelToLoad + 2, "")) == false)
+		if (IsNextLevel() == true && PlayerPrefs.HasKey (GetLevelNameForSave(GroupNumUnlockNextLevel, LevelToLoad + 2, "")) == false)
 		{
 			// +2 because keys are one-based: index 3 current, next level's key is 5.
-			PlayerPrefs.SetInt(GetLevelNameForSave(GroupNumUnlockNetLevel, LevelToLoad + 2, ""), 0); 
+			PlayerPrefs.SetInt(GetLevelNameForSave(GroupNumUnlockNextLevel, LevelToLoad + 2, ""), 0); 
 		}
 		
 	}
