@@ -21,8 +21,7 @@ public class LanguageRoundSwitch : MonoBehaviour {
         // An unset key reads as 0, so the first press gives 1.
         PlayerPrefs.SetInt("LanguageNum",PlayerPrefs.GetInt("LanguageNum") + 1);
 
-        AudioSource soundSource = GetComponent<AudioSource>();
-        soundSource.Play();
+        GetComponent<AudioSource>().Play();
 
     }
 
@@ -40,8 +39,7 @@ public class LanguageRoundSwitch : MonoBehaviour {
             PlayerPrefs.SetInt("LanguageNum", PlayerPrefs.GetInt("LanguageNum") - 1);
         }
 
-        AudioSource soundSource = GetComponent<AudioSource>();
-        soundSource.Play();
+        GetComponent<AudioSource>().Play();
     }
 
     /// <summary>

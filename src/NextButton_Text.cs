@@ -53,11 +53,11 @@ public class NextButton_Text : MonoBehaviour
         }
 
         // The key is language code plus id. For example, "de" with id 25 gives "de25".
-        NameTextID = PlayerPrefs.GetString("LanguageName") + "" + TextID.ToString();
-        Text = Library.SetOnUpdate(NameTextID);
+        NameTextID = PlayerPrefs.GetString("LanguageName") + TextID.ToString();
+        Text = Library.GetText(NameTextID);
 
     
         //Set Text
-        text.text = Library.SetOnUpdate(NameTextID); 
+        text.text = Library.GetText(NameTextID); 
     }
 }

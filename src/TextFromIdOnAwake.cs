@@ -29,7 +29,7 @@ public class TextFromIdOnAwake : MonoBehaviour
        NameTextID = PlayerPrefs.GetString("LanguageName") + TextID.ToString();
 
        // Keeps a copy of the looked-up string in the public field as well.
-       Text = Library.SetOnUpdate(NameTextID);
-	   text.text = Library.SetOnUpdate(NameTextID);
+       Text = Library.GetText(NameTextID);
+	   text.text = Library.GetText(NameTextID);
 	}
 }

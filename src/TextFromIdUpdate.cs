@@ -40,7 +40,7 @@ public class TextFromIdUpdate : MonoBehaviour
        // Key is language code plus number, for example "fr" and 12 give "fr12".
        NameTextID = PlayerPrefs.GetString("LanguageName") + TextID.ToString();
 
-       Text = Library.SetOnUpdate(NameTextID);
-	   text.text = Library.SetOnUpdate(NameTextID);
+       Text = Library.GetText(NameTextID);
+	   text.text = Library.GetText(NameTextID);
 		}
 }

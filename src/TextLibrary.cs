@@ -10,7 +10,7 @@ public class TextLibrary : MonoBehaviour {
 	/// <summary>
 	/// Each ID is a block of twelve fields in the same prefix order: en, sp, de, fr, pt, it, zh,
 	/// ja, ko, ru, uk, ar. Keep that order and the full set of twelve when adding an ID, because a
-	/// missing prefix makes SetOnUpdate throw for that language. A wrong order compiles but makes
+	/// missing prefix makes GetText throw for that language. A wrong order compiles but makes
 	/// the file hard to check against the other blocks.
 	/// </summary>
 	public static string en1 = "PLAY";
@@ -53,7 +53,7 @@ public class TextLibrary : MonoBehaviour {
 	public static string sp4 = "ELEGIR";
 	public static string de4 = "WÄHLEN SIE AUS";
 	/// <summary>
-	/// Values are returned exactly as stored, so the trailing space here is kept. SetOnUpdate does
+	/// Values are returned exactly as stored, so the trailing space here is kept. GetText does
 	/// no trimming, so spacing and case must be fixed in the value itself.
 	/// </summary>
 	public static string fr4 = "CHOISIR ";
@@ -922,18 +922,17 @@ public class TextLibrary : MonoBehaviour {
 	
 	/// <summary>
 	/// Returns the string stored in the public field whose name is exactly ID, for example
-	/// SetOnUpdate("ru9"). The caller passes the full field name, prefix and number together, and
+	/// GetText("ru9"). The caller passes the full field name, prefix and number together, and
 	/// this method does no parsing, validation or fallback to another language. The lookup is
 	/// case-sensitive, so "EN1" does not find en1.
 	/// </summary>
-	public string SetOnUpdate (string ID)
+	public string GetText (string ID)
 	{
 		// GetType() is the runtime type of this component. A subclass would therefore also expose
 		// its own public fields to this lookup.
-		string text = (string) this.GetType().GetField(ID).GetValue(this);
 		// This may be an empty string when the field holds one. The caller decides what to display
 		// in that case.
-		return text;
+		return (string) this.GetType().GetField(ID).GetValue(this);
 	}
 
 }

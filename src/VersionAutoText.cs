@@ -10,9 +10,7 @@ public class VersionAutoText : MonoBehaviour {
     {
      
         //Display VersionNumber
-        Text text = gameObject.GetComponent<Text>();
-
-        text.text = "V " + UnityEngine.Application.version;
+        gameObject.GetComponent<Text>().text = "V " + Application.version;
     }
 	
 
