@@ -13,8 +13,7 @@ public class ControlRoundSwitcher : MonoBehaviour {
 	public void NextControl()
 	{
 		PlayerPrefs.SetInt("ControlType",PlayerPrefs.GetInt("ControlType")+1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 		CheckValues ();
 
 	}
@@ -22,8 +21,7 @@ public class ControlRoundSwitcher : MonoBehaviour {
 	public void PrevControl()
 	{
 		PlayerPrefs.SetInt("ControlType",PlayerPrefs.GetInt("ControlType")-1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 		CheckValues ();
 	}
 

@@ -90,7 +90,7 @@ public class FPSCounter : MonoBehaviour {
  		frames = 0;
  		gotIntervals++;
  		FpsSumm=FpsSumm+fps;     //Increment FPS SUMM (FPS SUMMERY)
- 		AvgFps=(float)(FpsSumm/gotIntervals);    //FPS SUMM/INTERVALS = AvgFPS
+ 		AvgFps=FpsSumm/gotIntervals;    //FPS SUMM/INTERVALS = AvgFPS
  		}
  		        TimeSumm=TimeSumm+Time.deltaTime;
  		    // The half-second window saves the average roughly once, around 100 s of accumulated

@@ -7,15 +7,13 @@ public class FrameRateSwitcher : MonoBehaviour {
 	{
 		// Steps by 15 between 30, 45 and 60. Stepping past either end wraps to the other end.
 		PlayerPrefs.SetInt("FrameRate",PlayerPrefs.GetInt("FrameRate")+15);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 	
 	public void PrevQuality()
 	{
 		PlayerPrefs.SetInt("FrameRate",PlayerPrefs.GetInt("FrameRate")-15);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 	
 	void Update () 

@@ -22,8 +22,8 @@ public class MusicVolumeCoefText : MonoBehaviour {
 
     void Update() {
 
-            // Rounds before the cast, so 0.995 shows as 100 rather than 99.
-            coef = (int)(Mathf.Round(PlayerPrefs.GetFloat("MusicVolume") * 100));
+            // Rounded, so 0.995 shows as 100 rather than 99.
+            coef = Mathf.Round(PlayerPrefs.GetFloat("MusicVolume") * 100);
             text.text = coef.ToString() + "%";
         
 	}

@@ -7,15 +7,13 @@ public class ShadowDistanceSwitcher : MonoBehaviour {
 	{
 		// Steps through 0 to 3. Update wraps 4 to 0 and -1 to 3.
 		PlayerPrefs.SetInt("ShadowDistanceNum",PlayerPrefs.GetInt("ShadowDistanceNum")+1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 
 	public void PrevQuality()
 	{
 		PlayerPrefs.SetInt("ShadowDistanceNum",PlayerPrefs.GetInt("ShadowDistanceNum")-1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 	
 	// Update is called once per frame

@@ -10,15 +10,13 @@ public class ShadowQualitySwitcher : MonoBehaviour {
 	public void NextQuality()
 	{
 		PlayerPrefs.SetInt("ShadowQualityNum",PlayerPrefs.GetInt("ShadowQualityNum")+1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 
 	public void PrevQuality()
 	{
 		PlayerPrefs.SetInt("ShadowQualityNum",PlayerPrefs.GetInt("ShadowQualityNum")-1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 
 	void Update () 

@@ -20,8 +20,7 @@ public class SoundEffectsVolumeChanger : MonoBehaviour {
 
         if (!PlayerPrefs.HasKey("SoundEffectsVolume")) {
 
-            var CarSoundSource = gameObject.GetComponent<AudioSource>();
-            CarSoundSource.volume = MaxVolume;
+            gameObject.GetComponent<AudioSource>().volume = MaxVolume;
         }
 
 
@@ -33,9 +32,8 @@ public class SoundEffectsVolumeChanger : MonoBehaviour {
 
         if (PlayerPrefs.HasKey("SoundEffectsVolume"))
         {
-            var CarSoundSource = gameObject.GetComponent<AudioSource>();
             // For example, saved 0.5 with MaxVolume 0.8 gives a volume of 0.4.
-            CarSoundSource.volume = PlayerPrefs.GetFloat("SoundEffectsVolume") * MaxVolume;
+            gameObject.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("SoundEffectsVolume") * MaxVolume;
         }
     }
 

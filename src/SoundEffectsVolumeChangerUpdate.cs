@@ -14,8 +14,7 @@ public class SoundEffectsVolumeChangerUpdate : MonoBehaviour {
 
         if (!PlayerPrefs.HasKey("SoundEffectsVolume")) {
 
-            var CarSoundSource = gameObject.GetComponent<AudioSource>();
-            CarSoundSource.volume = MaxVolume;
+            gameObject.GetComponent<AudioSource>().volume = MaxVolume;
         }
 
 
@@ -29,8 +28,7 @@ public class SoundEffectsVolumeChangerUpdate : MonoBehaviour {
 
         if (PlayerPrefs.HasKey("SoundEffectsVolume"))
         {
-            var CarSoundSource = gameObject.GetComponent<AudioSource>();
-            CarSoundSource.volume = PlayerPrefs.GetFloat("SoundEffectsVolume") * MaxVolume;
+            gameObject.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("SoundEffectsVolume") * MaxVolume;
         }
     }
 }

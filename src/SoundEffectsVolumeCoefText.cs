@@ -21,7 +21,7 @@ public class SoundEffectsVolumeCoefText : MonoBehaviour {
     void Update() {
 
         // Round first, so floating-point values like 0.29999 still show as 30.
-        coef = (int)(Mathf.Round(PlayerPrefs.GetFloat("SoundEffectsVolume") * 100));
+        coef = Mathf.Round(PlayerPrefs.GetFloat("SoundEffectsVolume") * 100);
         text.text = coef.ToString() + "%";
 
     }

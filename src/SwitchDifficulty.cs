@@ -7,15 +7,13 @@ public class SwitchDifficulty : MonoBehaviour {
 	{
 		// Wraps on the next Update: 3 becomes 1 and 0 becomes 2. An unset key goes to 2.
 		PlayerPrefs.SetInt("Difficult",PlayerPrefs.GetInt("Difficult")+1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 	
 	public void PrevDifficult()
 	{
 		PlayerPrefs.SetInt("Difficult",PlayerPrefs.GetInt("Difficult")-1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 	
 	// Update is called once per frame

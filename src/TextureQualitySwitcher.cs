@@ -7,15 +7,13 @@ public class TextureQualitySwitcher : MonoBehaviour {
 	{
 		// Cycles 0 to 2. Update wraps 3 to 0 and -1 to 2.
 		PlayerPrefs.SetInt("TextureQualityNum",PlayerPrefs.GetInt("TextureQualityNum")+1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 
 	public void PrevQuality()
 	{
 		PlayerPrefs.SetInt("TextureQualityNum",PlayerPrefs.GetInt("TextureQualityNum")-1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 
 	void Update () 

@@ -7,15 +7,13 @@ public class TreeDistanceSwitcher : MonoBehaviour {
 	{
 		// Cycles 0 to 2 and wraps in Update: 3 becomes 0 and -1 becomes 2.
 		PlayerPrefs.SetInt("TreeDistance",PlayerPrefs.GetInt("TreeDistance")+1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 	
 	public void PrevQuality()
 	{
 		PlayerPrefs.SetInt("TreeDistance",PlayerPrefs.GetInt("TreeDistance")-1);
-		AudioSource myaudio = GetComponent<AudioSource>();
-		myaudio.Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 	
 	void Update () 

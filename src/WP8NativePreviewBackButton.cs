@@ -22,7 +22,7 @@ public class WP8NativePreviewBackButton : WPNFeaturePreview
         float scale = 120;
         // The button is 120 by 48 pixels, 24 from the right and top edges; on a 1080-wide screen x
         // is 936.
-        float x = Screen.width - scale * 1.2f; ;
+        float x = Screen.width - scale * 1.2f;
         float y = scale * 0.2f;
 
         // Hidden while the starting scene is active.
