@@ -173,7 +173,7 @@ public class CarControllerPretty : MonoBehaviour {
 	/// <summary>
 	/// Also passed as the max distance of each audio source created in SoundsInitialize.
 	/// </summary>
-	public float maxDistanceEnableSource = 40f;  //An extra module. If distance between player camera and AI vehicle more than defined, Audio Source getting disabled. Sounds not heard when too far away.
+	public float maxDistanceEnableSource = 40f;  //An extra module. If distance between the player's truck and AI vehicle more than defined, Audio Source getting disabled. Sounds not heard when too far away.
     private GameObject allAudioSources;
 	private Transform PlayerCar;
     private Transform m_RigTransform;
